@@ -1,0 +1,905 @@
+using System;
+using System.Collections;
+using System.Data.SQLite;
+
+using System.Drawing;
+using System.Windows.Forms;
+
+using ComponentFactory.Krypton.Toolkit;
+
+namespace synoVo
+{
+	public partial class BooksEdit : KryptonForm
+	{
+		private string m_amount;
+
+		private ArrayList m_itemList;
+		private ArrayList m_assetsOutList;
+		private ArrayList m_assetsInList;
+
+		private int m_iSqlMode;
+
+		private Color m_tempColor;
+
+		private bool m_isNotSearchPopup = false;
+		private bool m_isItemsIClick = false;
+		private bool m_isItemESet = false;
+		private bool m_isItemEClick = false;
+		private bool m_isItemsEClick = false;
+		private bool m_isInstallmentEClick = false;
+
+		private int m_iTabIndex = 0;
+
+		private long m_iAssetsI = 0;
+		public long m_iAssetsE = 0;
+
+		private int m_iInstallmentE = 0;
+		private int m_iReqdcE = 0;
+
+		private string m_sItem;
+
+		private long m_iUser2Id = 0;
+
+		private bool m_isLoad = false;
+
+		// Expense
+		private KryptonTextBox keAmountE;
+		private KryptonListBox klItemsE;
+		private KryptonListBox klItemE;
+		private KryptonComboBox kcAssetsE;
+		private KryptonTextBox keNameE;
+		private KryptonDateTimePicker kdIljaE;
+		private KryptonRichTextBox krMemoE;
+		private KryptonListBox klSearchE;
+		private KryptonComboBox kcInstallmentE;
+		private KryptonComboBox kcReqdcE;
+		private KryptonTextBox keAmountdcE;
+
+		private KryptonComboBox kcUser2E;
+		private Label lUser2E;
+
+		// 입금
+		private KryptonComboBox kcUser2I;
+		private Label lUser2I;
+
+		// Income
+		private KryptonListBox klSearchI;
+
+		private KryptonTextBox keAmountI;
+		private KryptonListBox klItemsI;
+		private KryptonListBox klItemI;
+		private KryptonComboBox kcAssetsI;
+		private KryptonTextBox keNameI;
+		private KryptonDateTimePicker kdIljaI;
+		private KryptonRichTextBox krMemoI;
+
+		// 이체
+		private KryptonTextBox keAmountS;
+		private KryptonListBox klItemsS;
+		private KryptonListBox klItemS;
+
+		// 카드정산
+
+		private KryptonTextBox keAmountT;
+		private KryptonTextBox keAmountTH;
+		private KryptonTextBox keAmountTC;
+		private KryptonTextBox keAmountTS;
+
+		private bool m_isFirst = true;
+
+		private void tpExpense_Enter(object sender, EventArgs e)
+		{
+			// m_isLoad stays true for the whole fill so that the installment and billing-discount
+			// SelectedIndexChanged handlers return early while the pickers are rebuilt; clearing
+			// it before the end would let them move focus or recompute the discount.
+			m_isLoad = true;
+
+			m_iTabIndex = 1;
+
+			m_tempColor = this.keNameE.StateActive.Border.Color1;
+
+			this.klSearchE.Width = 0;
+			this.klSearchE.Height = 0;
+
+			MyGlobal.items = "";
+
+			readSearch();
+
+			readAssetsOut(0);
+
+			if (m_iSqlMode == 2)
+			{
+				// In edit mode (m_iSqlMode 2) the stored entry's withdrawal account may not be in
+				// the list read by readAssetsOut, so it is appended as a stub; without it the
+				// stored account could not be selected below.
+				Books books = (Books)MyGlobal.booksList[MyGlobal.index_booksList];
+				Books m = getBooksInfo(books.getUid());
+
+				m_iUser2Id = m.getUser2id();
+
+				bool isIn = false;
+				foreach (Assets m2 in m_assetsOutList)
+				{
+					if (m2.getUid() == m.getAssetsout_id())
+					{
+						isIn = true;
+						break;
+					}
+				}
+				if (isIn == false)
+				{
+					Assets ma = new Assets();
+					ma.setUid(m.getAssetsout_id());
+					ma.setName(m.getAssetsoutname());
+					ma.setAssetskind_id(0);
+					ma.setIcon_id(0);
+					m_assetsOutList.Add(ma);
+				}
+			}
+
+			// 출금 계좌
+			this.kcAssetsE.Items.Clear();
+
+			int index = 0;
+			int iCount = 0;
+			foreach (Assets asse in m_assetsOutList)
+			{
+				this.kcAssetsE.Items.Add(asse.getName());
+
+				if (asse.getUid() == m_iAssetsE)
+				{
+					index = iCount;
+				}
+				iCount++;
+			}
+
+			// 손목 TV에서 kcAssetsE.SelectedItem = kcAssetsE.SelectedItem;이 작동되지 않음
+			this.kcAssetsE.SelectedIndex = index;
+
+			// This cast needs at least one account in m_assetsOutList; an empty list leaves
+			// SelectedIndex at -1 and the indexer throws.
+			Assets assets = (Assets)m_assetsOutList[this.kcAssetsE.SelectedIndex];
+			m_iAssetsE = assets.getUid();
+
+			// 할부
+			m_isInstallmentEClick = false;
+
+			this.kcInstallmentE.Items.Clear();
+
+			this.kcInstallmentE.Items.Add("일시불");
+
+			index = 0;
+			// Item 0 is a one-time payment and item n-1 is an n-month plan, so m_iInstallmentE
+			// holds the combo index, not the month count; for example 3 months is index 2.
+			for (int i = 2; i <= 60; i++)
+			{
+				this.kcInstallmentE.Items.Add(string.Format("{0}개월 할부", i));
+
+				if (i - 1 == m_iInstallmentE)
+				{
+					index = i - 1;
+				}
+			}
+
+			this.kcInstallmentE.SelectedIndex = index;
+
+			// 청구할인
+			this.kcReqdcE.Items.Clear();
+
+			this.kcReqdcE.Items.Add("청구할인");
+
+			index = 0;
+			// Item 0 is the "no discount" label and item i is i percent, so the selected index
+			// equals the discount percent, 0 to 100.
+			for (int i = 1; i <= 100; i++)
+			{
+				this.kcReqdcE.Items.Add(string.Format("{0}% 할인", i));
+
+				if (i == m_iReqdcE)
+				{
+					index = i;
+				}
+			}
+
+			this.kcReqdcE.SelectedIndex = index;
+
+			// 품목
+			readItem();
+
+			// 결제자
+			kcUser2E.Items.Clear();
+
+			// A payer id not found in user2List leaves i1 at 0, selecting the first user.
+			index = 0;
+			int i1 = 0;
+			foreach (User user in MyGlobal.user2List)
+			{
+				kcUser2E.Items.Add(user.getUsername());
+
+				if (user.getUid() == m_iUser2Id)
+				{
+					i1 = index;
+				}
+				index++;
+			}
+			this.kcUser2E.SelectedIndex = i1;
+
+			// 결제자가 없으면
+			if (MyGlobal.user2List.Count < 2)
+			{
+				lUser2E.Visible = false;
+				kcUser2E.Visible = false;
+			}
+
+			// Reset before edit data loads; card entries overwrite it with the stored discount
+			// amount below.
+			this.keAmountdcE.Text = "0";
+
+			if (m_iSqlMode == 2)
+			{
+				m_isNotSearchPopup = true;
+
+				// m_isFirst makes the stored values load only on the first tab entry, so later
+				// visits keep what the user has changed.
+				if (m_isFirst == true)
+				{
+					Books books = (Books)MyGlobal.booksList[MyGlobal.index_booksList];
+					Books m = getBooksInfo(books.getUid());
+
+					this.kdIljaE.Value = MyFunc.getDate(m.getIlja());
+					this.keNameE.Text = m.getName();
+
+					this.keAmountE.Text = MyFunc.formatMoneyM(m.getAmount());
+
+					this.kcAssetsE.SelectedItem = m.getAssetsoutname();
+					m_iAssetsE = m.getAssetsout_id();
+
+					if (m.getFgcard().Equals("C"))
+					{
+						// 카드일 경우
+						this.kcInstallmentE.Visible = true;
+
+						// getInstallment counts months, with 1 meaning one-time, so subtracting
+						// one gives the combo index; a value outside 1 to 60 falls outside the
+						// list.
+						this.kcInstallmentE.SelectedIndex = m.getInstallment() - 1;
+						m_iInstallmentE = this.kcInstallmentE.SelectedIndex;
+
+						this.kcReqdcE.Visible = true;
+						this.keAmountdcE.Visible = true;
+						this.keAmountdcE.Text = Convert.ToString(m.getAmountdc());
+
+						// 청구할인 코드 읽기
+						MyFunc.isDbUsedCheck();
+						// isDbUse is raised around every use of the shared connection and lowered
+						// after the reader closes, so other code can see the connection is busy.
+						MyGlobal.isDbUse = true;
+
+						SQLiteCommand command = MyGlobal.db.CreateCommand();
+						command.CommandText = "select * from mbpBooksDc where userid=@userid and books_id=@books_id";
+						command.Parameters.AddWithValue("@userid", MyGlobal.iUserId);
+						command.Parameters.AddWithValue("@books_id", m.getUid());
+
+						SQLiteDataReader dr = command.ExecuteReader();
+						if (dr.Read())
+						{
+							// The stored percent is used directly as the combo index, matching the
+							// 0 to 100 layout built above.
+							this.kcReqdcE.SelectedIndex = Convert.ToInt32(dr["percent"]);
+							m_iReqdcE = this.kcReqdcE.SelectedIndex;
+						}
+						dr.Close();
+
+						MyGlobal.isDbUse = false;
+					}
+
+					// 품목 선택, 품목상세 내역
+					int index1 = -1;
+					int index2 = 0;
+
+					MyGlobal.items = m.getItems();
+
+					foreach (Item item in m_itemList)
+					{
+						if (item.getName().Equals(Convert.ToString(m.getItem())))
+						{
+							index1 = index2;
+						}
+						index2++;
+					}
+
+					// A stored category name missing from m_itemList is appended, and index2 then
+					// equals its new position because it counted every list item.
+					if (index1 == -1)
+					{
+						this.klItemE.Items.Add(Convert.ToString(m.getItem()));
+						this.klItemE.SelectedIndex = index2;
+					}
+					else
+					{
+						this.klItemE.SelectedIndex = index1;
+					}
+
+					// MyGlobal.items must already hold the stored sub-category so displayItems can
+					// select it or add it when it is not in the table.
+					displayItems(true);
+
+					this.klItemE.SelectedItem = m.getItem();
+					this.klItemsE.SelectedItem = m.getItems();
+
+					// 메모
+					this.krMemoE.Text = m.getMemo();
+
+					// 결제자
+					this.kcUser2E.SelectedItem = m.getUser2();
+
+					m_isFirst = false;
+				}
+			}
+			else
+			{
+				this.keAmountE.Text = "0";
+			}
+
+			this.keNameE.Focus();
+
+			m_isLoad = false;
+		}
+
+		//신용카드 지출결제를 위해 Tab index추가
+		private void tpIncome_Enter(object sender, EventArgs e)
+		{
+			m_isLoad = true;
+
+			m_iTabIndex = 0;
+
+			m_tempColor = this.keNameI.StateActive.Border.Color1;
+
+			this.klSearchI.Width = 0;
+			this.klSearchI.Height = 0;
+
+			MyGlobal.items = "";
+
+			readSearch();
+
+			// Same edit-mode stub logic as the expense tab, applied to the deposit account list.
+			readAssetsIn(0);
+
+			if (m_iSqlMode == 2)
+			{
+				Books books = (Books)MyGlobal.booksList[MyGlobal.index_booksList];
+				Books m = getBooksInfo(books.getUid());
+
+				m_iUser2Id = m.getUser2id();
+
+				bool isIn = false;
+				foreach (Assets m2 in m_assetsInList)
+				{
+					if (m2.getUid() == m.getAssetsin_id())
+					{
+						isIn = true;
+						break;
+					}
+				}
+				if (isIn == false)
+				{
+					Assets ma = new Assets();
+					ma.setUid(m.getAssetsin_id());
+					ma.setName(m.getAssetsinname());
+					ma.setAssetskind_id(0);
+					ma.setIcon_id(0);
+					m_assetsInList.Add(ma);
+				}
+			}
+
+			// 입금 계좌
+			this.kcAssetsI.Items.Clear();
+
+			int index = 0;
+			int iCount = 0;
+			foreach (Assets m2 in m_assetsInList)
+			{
+				this.kcAssetsI.Items.Add(m2.getName());
+
+				if (m2.getUid() == m_iAssetsI)
+				{
+					index = iCount;
+				}
+				iCount++;
+			}
+
+			// 손목 TV에서 kcAssetsE.SelectedItem = kcAssetsE.SelectedItem;이 작동되지 않음
+			this.kcAssetsI.SelectedIndex = index;
+
+			// Throws when m_assetsInList is empty, for the same reason as the expense account
+			// cast.
+			Assets assets = (Assets)m_assetsInList[this.kcAssetsI.SelectedIndex];
+			m_iAssetsI = assets.getUid();
+
+			// 품목
+			readItem();
+
+			// 결제자
+			kcUser2I.Items.Clear();
+
+			index = 0;
+			int i1 = 0;
+			foreach (User user in MyGlobal.user2List)
+			{
+				kcUser2I.Items.Add(user.getUsername());
+
+				if (user.getUid() == m_iUser2Id)
+				{
+					i1 = index;
+				}
+				index++;
+			}
+			this.kcUser2I.SelectedIndex = i1;
+
+			// 결제자가 없으면
+			if (MyGlobal.user2List.Count < 2)
+			{
+				lUser2I.Visible = false;
+				kcUser2I.Visible = false;
+			}
+
+			if (m_iSqlMode == 2)
+			{
+				m_isNotSearchPopup = true;
+
+				if (m_isFirst == true)
+				{
+					Books books = (Books)MyGlobal.booksList[MyGlobal.index_booksList];
+					Books m = getBooksInfo(books.getUid());
+
+					this.kdIljaI.Value = MyFunc.getDate(m.getIlja());
+					this.keNameI.Text = m.getName();
+
+					this.keAmountI.Text = MyFunc.formatMoneyM(m.getAmount());
+
+					this.kcAssetsI.SelectedItem = m.getAssetsinname();
+					m_iAssetsI = m.getAssetsin_id();
+
+					// 품목 선택, 품목상세 내역
+					int index1 = -1;
+					int index2 = 0;
+
+					MyGlobal.items = m.getItems();
+
+					foreach (Item item in m_itemList)
+					{
+						if (item.getName().Equals(Convert.ToString(m.getItem())))
+						{
+							index1 = index2;
+						}
+						index2++;
+					}
+
+					if (index1 == -1)
+					{
+						this.klItemI.Items.Add(Convert.ToString(m.getItem()));
+						this.klItemI.SelectedIndex = index2;
+					}
+					else
+					{
+						this.klItemI.SelectedIndex = index1;
+					}
+
+					displayItems(true);
+
+					this.klItemI.SelectedItem = m.getItem();
+					this.klItemsI.SelectedItem = m.getItems();
+
+					// 메모
+					this.krMemoI.Text = m.getMemo();
+
+					// 결제자
+					this.kcUser2I.SelectedItem = m.getUser2();
+
+					m_isFirst = false;
+				}
+			}
+			else
+			{
+				this.keAmountI.Text = "0";
+			}
+
+			this.keNameI.Focus();
+
+			m_isLoad = false;
+		}
+
+		private void keNameE_Leave(object sender, EventArgs e)
+		{
+			this.keNameE.StateActive.Border.Color1 = m_tempColor;
+
+			this.klSearchE.Width = 0;
+			this.klSearchE.Height = 0;
+
+			// Enter Leave 충돌 관계로 인하여, 직접 Set Check함 - 2014.04.27
+			if (m_isItemESet == false)
+			{
+				exitNameE();
+			}
+		}
+
+		/// <summary>
+		/// Fills the sub-category list for the category selected on the current tab. Row 0 is
+		/// always "소분류 없음", so a database row at read position i lands at list index i. With isAdd
+		/// true, a non-empty MyGlobal.items that is not in the table is appended and selected;
+		/// otherwise row 0 is selected.
+		/// </summary>
+		public void displayItems(bool isAdd)
+		{
+			KryptonListBox klItem;
+			KryptonListBox klItems;
+
+			if (m_iTabIndex == 0)
+			{
+				klItem = klItemI;
+                klItems = klItemsI;
+			}
+			else if (m_iTabIndex == 1)
+			{
+                klItem = klItemE;
+                klItems = klItemsE;
+			}
+			else // 이체와 카드정산
+			{
+                klItem = klItemS;
+                klItems = klItemsS;
+			}
+
+			klItems.Items.Clear();
+
+			long iItem_Id = 0;
+
+			// An index at or beyond m_itemList.Count is a name appended only to the list box, with
+			// no stored category, so item id 0 is queried.
+			if (klItem.SelectedIndex < m_itemList.Count)
+			{
+				Item item = (Item)m_itemList[klItem.SelectedIndex];
+				iItem_Id = item.getUid();
+				m_sItem = item.name;
+			}
+			else
+			{
+				iItem_Id = 0;
+			}
+
+			MyFunc.isDbUsedCheck();
+			MyGlobal.isDbUse = true;
+
+			SQLiteCommand command = MyGlobal.db.CreateCommand();
+			command.CommandText = "select * from mbpItems where userid=@userid and item_id=@item_id order by iorder";
+			command.Parameters.AddWithValue("@userid", MyGlobal.iUserId);
+			command.Parameters.AddWithValue("@item_id", iItem_Id);
+
+			SQLiteDataReader dr = command.ExecuteReader();
+			klItems.Items.Add("소분류 없음");
+
+			int i = 1;
+			int index = -1;
+			while (dr.Read())
+			{
+				klItems.Items.Add(Convert.ToString(dr["name"]));
+
+				if (MyGlobal.items.Equals(Convert.ToString(dr["name"])))
+				{
+					index = i;
+				}
+				i++;
+			}
+
+			dr.Close();
+			MyGlobal.isDbUse = false;
+
+			if (index == -1)
+			{
+				if (isAdd)
+				{
+					if (MyGlobal.items.Length == 0)
+					{
+						// Clearing the click flag before setting SelectedIndex makes the resulting
+						// SelectedIndexChanged count as a programmatic change, not a user pick.
+						if (m_iTabIndex == 0)
+						{
+							m_isItemsIClick = false;
+						}
+						else
+						{
+							m_isItemsEClick = false;
+						}
+						klItems.SelectedIndex = 0;
+					}
+					else
+					{
+						klItems.Items.Add(MyGlobal.items);
+
+						if (m_iTabIndex == 0)
+						{
+							m_isItemsIClick = false;
+						}
+						else
+						{
+							m_isItemsEClick = false;
+						}
+						klItems.SelectedIndex = i;
+					}
+				}
+				else
+				{
+					if (m_iTabIndex == 0)
+					{
+						m_isItemsIClick = false;
+					}
+					else
+					{
+						m_isItemsEClick = false;
+					}
+					klItems.SelectedIndex = 0;
+				}
+			}
+			else
+			{
+				if (m_iTabIndex == 0)
+				{
+					m_isItemsIClick = false;
+				}
+				else
+				{
+					m_isItemsEClick = false;
+				}
+				klItems.SelectedIndex = index;
+			}
+		}
+
+		private void klItemE_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// 2014.07.23 : 두번째 품목으로 자동으로 넘어가는 것을 고침
+			// Leave -> SelectedIndexChanged 순서로 진행됨
+            if (m_isItemEClick)
+            {
+                m_isItemESet = true;
+            }
+            m_isItemEClick = true;
+
+			displayItems(false);
+        }
+
+		private void klItemsE_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (m_isItemsEClick)
+			{
+				m_isItemESet = true;
+			}
+            m_isItemsEClick = true;
+
+			// Index 0 is the "소분류 없음" row, so it leaves MyGlobal.items unchanged.
+			if (klItemsE.SelectedIndex > 0)
+			{
+				MyGlobal.items = (string)this.klItemsE.SelectedItem;
+			}
+		}
+
+		// 2014.07.09 : 추가 : 출금계좌
+
+		private void kcAssetsE_Leave(object sender, EventArgs e)
+		{
+			this.kcAssetsE.StateActive.ComboBox.Border.Color1 = m_tempColor;
+		}
+
+		private void kcInstallmentE_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (m_isLoad)
+			{
+				return;
+			}
+
+			// The first change after the tab is entered is skipped; later changes move focus on to
+			// the item list.
+			if (m_isInstallmentEClick)
+			{
+				klItemE.Focus();
+			}
+            m_isInstallmentEClick = true;
+        }
+
+        // 2014.08.02 : 입금일
+        private void kdIljaE_ValueChanged(object sender, EventArgs e)
+        {
+            kdIljaSet(this.kdIljaE.Value);
+
+            keNameE.Focus();
+        }
+
+        // 기타 함수는 뒷 부분에 작성함 - 2014.07.06
+        #region 청구할인관련함수, 기타함수
+        private void keAmountdcE_TextChanged(object sender, EventArgs e)
+		{
+			MyFunc.inputMoney(this.keAmountdcE);
+		}
+
+		private void keAmountdcE_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			MyFunc.keyAmountPress(e);
+		}
+
+		private void keAmountdcE_Enter(object sender, EventArgs e)
+		{
+			this.keAmountdcE.SelectAll();
+		}
+
+		private void keAmountdcE_Leave(object sender, EventArgs e)
+		{
+			m_amount = this.keAmountdcE.Text.Replace(",", "");
+
+			if (m_amount.Equals(""))
+			{
+				m_amount = "0";
+			}
+
+			this.keAmountdcE.Text = MyFunc.formatMoneyM(Convert.ToDouble(m_amount));
+		}
+
+		private void kcReqdcE_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (m_isLoad == true)
+			{
+				return;
+			}
+
+			if (kcReqdcE.Visible == false)
+			{
+				return;
+			}
+
+			// A discount needs a base amount; an empty or zero amount resets the picker to "no
+			// discount" and warns only if a rate had been chosen.
+			if (keAmountE.Text.Length == 0 || Convert.ToDouble(keAmountE.Text) == 0)
+			{
+				if (kcReqdcE.SelectedIndex > 0)
+				{
+					MessageBox.Show("청구할인의 기준이 되는 금액을 입력하세요", "알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				}
+				keAmountE.Focus();
+
+				kcReqdcE.SelectedIndex = 0;
+
+				return;
+			}
+
+			m_amount = this.keAmountE.Text.Replace(",", "");
+
+			if (kcReqdcE.SelectedIndex > 0)
+			{
+				// Card id 4 rounds to the nearest unit and other cards round down; for example
+				// 12,345 at 3% gives 370.35, which is 370 either way, while 12,350 at 3% gives
+				// 370.5, which rounds to 371 but floors to 370.
+				if (MyFunc.getCard_id(m_iAssetsE) == 4) // 신한카드
+				{
+					// The combo index is the percent, so dividing by 100.0 gives the rate in
+					// floating point rather than integer division.
+					this.keAmountdcE.Text = MyFunc.formatMoneyM(Math.Round(Convert.ToDouble(m_amount) * kcReqdcE.SelectedIndex / 100.0));
+				}
+				else
+				{
+					this.keAmountdcE.Text = MyFunc.formatMoneyM(Math.Floor(Convert.ToDouble(m_amount) * kcReqdcE.SelectedIndex / 100.0));
+				}
+			}
+			else
+			{
+				this.keAmountdcE.Text = "0";
+			}
+
+			this.keAmountdcE.Focus();
+		}
+
+		/// <summary>
+		/// Checks the required fields for the active tab index and warns, focusing the field, at
+		/// the first gap. Tabs 4 and 5 require at least one card in m_assetsInList, and any index
+		/// above 5 requires one in m_assetsOutList.
+		/// </summary>
+		private bool isCheckInput()
+		{
+			if (m_iTabIndex == 0)
+			{
+				if (keNameI.Text.Length == 0)
+				{
+					MessageBox.Show("내역은 반드시 입력해야 합니다", "알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					keNameI.Focus();
+					return false;
+				}
+
+				if (keAmountI.Text.Length == 0)
+				{
+					MessageBox.Show("금액은 반드시 입력해야 합니다", "알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					keAmountI.Focus();
+					return false;
+				}
+			}
+			else if (m_iTabIndex == 1)
+			{
+				if (keNameE.Text.Length == 0)
+				{
+					MessageBox.Show("내역은 반드시 입력해야 합니다", "알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					keNameE.Focus();
+					return false;
+				}
+
+				if (keAmountE.Text.Length == 0)
+				{
+					MessageBox.Show("금액은 반드시 입력해야 합니다", "알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					keAmountE.Focus();
+					return false;
+				}
+			}
+			else if (m_iTabIndex == 2)
+			{
+				if (keAmountS.Text.Length == 0)
+				{
+					MessageBox.Show("금액은 반드시 입력해야 합니다", "알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					keAmountS.Focus();
+					return false;
+				}
+			}
+			else if (m_iTabIndex == 3)
+			{
+				if (keAmountT.Text.Length == 0)
+				{
+					MessageBox.Show("금액은 반드시 입력해야 합니다", "알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					keAmountT.Focus();
+					return false;
+				}
+			}
+			else if (m_iTabIndex == 4)
+			{
+				if (m_assetsInList.Count == 0)
+				{
+					MessageBox.Show("카드대금 납부할 카드를 선택해야 합니다", "알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					return false;
+				}
+
+				if (keAmountTC.Text.Length == 0)
+				{
+					MessageBox.Show("금액은 반드시 입력해야 합니다", "알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					keAmountTC.Focus();
+					return false;
+				}
+			}
+			else if (m_iTabIndex == 5)
+			{
+				if (m_assetsInList.Count == 0)
+				{
+					MessageBox.Show("선결제할 카드를 선택해야 합니다", "알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					return false;
+				}
+
+				if (keAmountTS.Text.Length == 0)
+				{
+					MessageBox.Show("금액은 반드시 입력해야 합니다", "알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					keAmountTS.Focus();
+					return false;
+				}
+			}
+			else
+			{
+				if (m_assetsOutList.Count == 0)
+				{
+					MessageBox.Show("현금서비스 받을 카드를 선택해야 합니다", "알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					return false;
+				}
+
+				if (keAmountTH.Text.Length == 0)
+				{
+					MessageBox.Show("금액은 반드시 입력해야 합니다", "알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					keAmountTH.Focus();
+					return false;
+				}
+			}
+
+			return true;
+		}
+		#endregion
+	}
+}
