@@ -12,8 +12,6 @@ namespace synoVo
 {
     public partial class BooksMain : Form
     {
-        private static string m_calMemo;
-        private static bool m_isInsert;
 
         private void BooksMain_Load(object sender, EventArgs e)
         {

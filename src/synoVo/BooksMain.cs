@@ -11,7 +11,6 @@ namespace synoVo
     public partial class BooksMain : System.Windows.Forms.Form
     {
         #region Local Variable
-        static string[] m_calday;
         PrintableListView.PrintableListView m_printList;
         Panel[] pnlMain = new Panel[42];
         Panel[] pnlDay = new Panel[42];
@@ -24,11 +23,9 @@ namespace synoVo
         static ArrayList m_calDayList;
         static ArrayList m_holidayList;
         static string m_selday;
-        static string m_calMemo;
         DateTime dtStartDate;
         DateTime dtEndDate;
         bool m_isMouseRight;
-        static bool m_isInsert;
         int m_iRepeat;
         string m_fgday;
         int m_iX;

@@ -1,0 +1,6 @@
+namespace synoVo.Properties
+{
+    internal class Resources
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+namespace synoVo
+{
+    public partial class SettingInfo : Form
+    {
+    }
+}
