@@ -34,11 +34,12 @@ namespace synoVo
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            // The flag is set just before the test, so this block always runs.
-            MyGlobal.isCheckEnv = true;
+            // CheckEnv sets the flag once NanumGothic.ttf is in the working folder.
+            new CheckEnv().ShowDialog();
 
             if (MyGlobal.isCheckEnv == true)
             {
+                MyGlobal.privateFont.AddFontFile(System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), "NanumGothic.ttf"));
                 MyGlobal.isLoginSetting = false;
                 MyGlobal.isLogin=false;
 
