@@ -2,4 +2,9 @@ using System;
 
 public class Sms
 {
+	public long uid;
+
+	public Sms() { }
+
+    public long getUid(){ return uid; }
 }
