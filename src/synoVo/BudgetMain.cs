@@ -770,11 +770,11 @@ namespace synoVo
 			MyGlobal.isDbUse = true;
 			if (m_iKind2Index == 0)
 			{
-				MyFunc.getBooksAmount(fgkind, year, month, showAmountAsign: true);
+				MyFunc.getBooksAmount(fgkind, year, month, isList: true);
 			}
 			else
 			{
-				MyFunc.getBooksItemAmount(fgkind, text2, year, month, showAmountAsign: true);
+				MyFunc.getBooksItemAmount(fgkind, text2, year, month, isList: true);
 			}
 			MyGlobal.isDbUse = false;
 			// MyGlobal.booksSubList is reset at the top of this method and read only after the
