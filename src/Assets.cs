@@ -42,6 +42,8 @@ public class Assets
 
     public void setSettle_assets_id(Int64 value) { settle_assets_id = value; }
 
+    public long getIcon_id(){ return icon_id; }
+
     public void setIcon_id(Int64 value) { icon_id = value; }
 
     public void setIorder(Int64 value) { iorder = value; }
