@@ -258,7 +258,7 @@ static public partial class MyFunc
     {
         // 인증처리
         HttpWebResponse res;
-        HttpWebRequest req = (HttpWebRequest)WebRequest.Create("https://ssproxy.ucloudbiz.olleh.com:443/auth/v1.0");
+        HttpWebRequest req = (HttpWebRequest)WebRequest.Create(Url("https://ssproxy.ucloudbiz.olleh.com:443/auth/v1.0"));
         req.Method = "GET";
         req.Headers.Set("X-Storage-User", "backup.user@storage.example");
         req.Headers.Set("X-Storage-Pass", "YOUR_STORAGE_PASSWORD");
@@ -316,7 +316,7 @@ static public partial class MyFunc
     {
         // 인증처리
         HttpWebResponse res;
-        HttpWebRequest req = (HttpWebRequest)WebRequest.Create("https://ssproxy.ucloudbiz.olleh.com:443/auth/v1.0");
+        HttpWebRequest req = (HttpWebRequest)WebRequest.Create(Url("https://ssproxy.ucloudbiz.olleh.com:443/auth/v1.0"));
         req.Method = "GET";
         req.Headers.Set("X-Storage-User", "backup.user@storage.example");
         req.Headers.Set("X-Storage-Pass", "YOUR_STORAGE_PASSWORD");

@@ -277,7 +277,7 @@ namespace synoVo
             }
 
 
-            string url = "http://www.ledgercloud.example/app/208.mcm";
+            string url = MyFunc.Url("http://www.ledgercloud.example/app/208.mcm");
             WebRequest req = WebRequest.Create(url);
             req.Method = "POST";
 
@@ -311,7 +311,7 @@ namespace synoVo
                 resp.Close();
 
 
-                url = "http://www.ledgercloud.example/app/209.mcm";
+                url = MyFunc.Url("http://www.ledgercloud.example/app/209.mcm");
                 req = WebRequest.Create(url);
                 req.Method = "POST";
 
@@ -467,7 +467,7 @@ namespace synoVo
                     this.Close();
 
 
-                    url = "http://www.ledgercloud.example/app/107.mcm";
+                    url = MyFunc.Url("http://www.ledgercloud.example/app/107.mcm");
                     req = WebRequest.Create(url);
                     req.Method = "POST";
 
@@ -535,7 +535,7 @@ namespace synoVo
                 {
                     if (MessageBox.Show("인증메일을 재전송 받으시겠습니까?", "알림", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        url = "http://www.ledgercloud.example/app/103.mcm";
+                        url = MyFunc.Url("http://www.ledgercloud.example/app/103.mcm");
                         req = WebRequest.Create(url);
                         req.Method = "POST";
 
@@ -607,7 +607,7 @@ namespace synoVo
             }
 
 
-            string url = "http://www.ledgercloud.example/app/102.mcm";
+            string url = MyFunc.Url("http://www.ledgercloud.example/app/102.mcm");
             WebRequest req = WebRequest.Create(url);
             req.Method = "POST";
 
@@ -648,7 +648,7 @@ namespace synoVo
 
                     if (MyFunc.removeBackup())
                     {
-                        url = "http://www.ledgercloud.example/app/105.mcm";
+                        url = MyFunc.Url("http://www.ledgercloud.example/app/105.mcm");
                         req = WebRequest.Create(url);
                         req.Method = "POST";
 
@@ -786,13 +786,13 @@ namespace synoVo
         private void kllForgot_LinkClicked(object sender, EventArgs e)
         {
             kePasswd.Focus();
-            Process.Start("http://www.ledgercloud.example/common/forgot.php");
+            Process.Start(MyFunc.Url("http://www.ledgercloud.example/common/forgot.php"));
         }
 
         private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             // Download file, save to well known location
-            string downURL = "http://www.ledgercloud.example/down/synoVoUpdate2.exe";
+            string downURL = MyFunc.Url("http://www.ledgercloud.example/down/synoVoUpdate2.exe");
             string targetFile = Directory.GetCurrentDirectory() + "\\synoVoUpdate.exe";
             // Get the size of the file
 

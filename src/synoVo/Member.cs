@@ -30,7 +30,7 @@ namespace synoVo
 
         private void kllAgree_LinkClicked(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start( "http://www.ledger-service.example/rules/service.php");
+            System.Diagnostics.Process.Start( MyFunc.Url("http://www.ledger-service.example/rules/service.php"));
         }
 
         private void tpInfo_Enter(object sender, EventArgs e)
@@ -112,7 +112,7 @@ namespace synoVo
                 return;
             }
                 
-            System.Net.WebRequest request = System.Net.WebRequest.Create("https://www.ledger-service.example/app/101.mcm");
+            System.Net.WebRequest request = System.Net.WebRequest.Create(MyFunc.Url("https://www.ledger-service.example/app/101.mcm"));
             request.Method = "POST";
 
             // Escaping keeps '&' and '=' typed into a field from splitting the form, e.g. "a&b=1"

@@ -170,7 +170,7 @@ namespace synoVo
                 // sent exactly as DecryptHexa3 returns it.
                 string strUserid = MyFunc.DecryptHexa3(MyGlobal.userid);
                 string strPasswd = MyFunc.DecryptHexa3(MyGlobal.passwd);
-                string url = "https://www.household-book.example/pc/myinfo.php";
+                string url = MyFunc.Url("https://www.household-book.example/pc/myinfo.php");
                 string postData = string.Format("userid={0}&passwd={1}", MyFunc.EncryptHexa(strUserid), strPasswd);
                 // Encoding.Default is the system ANSI code page. The header marks the bytes as
                 // form fields in a POST body.
