@@ -49,7 +49,6 @@ namespace CG.Controls.Grid.Data
         internal TreeListColumnCollection(TreeListView view) { this.view = view; }
         public int Count { get { return list.Count; } }
         public TreeListColumn this[int index] { get { return list[index]; } }
-        public TreeListColumn this[string name] { get { int i = IndexOf(name); return i < 0 ? null : list[i]; } }
         public void Add(TreeListColumn column) { column.View = view; list.Add(column); view.RefreshLayout(); }
         public int IndexOf(TreeListColumn column) { return list.IndexOf(column); }
         internal int IndexOf(string name) { return list.FindIndex(c => c.Name == name); }
