@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
+using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 using ComponentFactory.Krypton.Toolkit;
@@ -7,6 +9,8 @@ using CG.Controls.Grid;
 using CG.Controls.Grid.Data;
 using CG.Controls.Grid.Events;
 using synoVo.Properties;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 
 namespace synoVo
 {
@@ -865,6 +869,445 @@ namespace synoVo
                     MessageBox.Show(string.Format("자주사용에 추가되었습니다\n\n{0}", getBooksSumInfo()), "알림", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
+        }
+
+        private void kbHeaderImport_Click(object sender, EventArgs e)
+        {
+            MyGlobal.main.displayAD();
+
+            this.kbHeaderList.Checked = ButtonCheckState.Unchecked;
+            this.kbHeaderSearch.Checked = ButtonCheckState.Unchecked;
+            this.kbHeaderStats.Checked = ButtonCheckState.Unchecked;
+            this.kbHeaderImport.Checked = ButtonCheckState.Checked;
+
+            MyGlobal.iBooksHeader = 3;
+
+            BooksImport booksImport = new BooksImport() { TopLevel = false };
+
+            MyGlobal.main.panelRight.Controls.Clear();
+            Panel p = booksImport.Controls["PanelMain"] as Panel;
+            MyGlobal.main.panelRight.Controls.Add(p);
+
+            MyGlobal.booksImport = booksImport;
+        }
+
+        private void kbSms_Click(object sender, EventArgs e)
+        {
+            MyGlobal.main.displayAD();
+
+            // The count also refreshes the button text.
+            if (readSmsInfo() == 0)
+            {
+                MessageBox.Show("가계부에 입력할 SMS 자료가 없습니다", "알림", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
+            kHeader.Focus();
+            // Mode 3 opens BooksEdit as a new entry on its SMS tab.
+            Form fEditForm = new BooksEdit(3, 0);
+            fEditForm.ShowInTaskbar = false;
+            fEditForm.ShowDialog();
+        }
+
+        /// <summary>
+        /// Opens the favourites / fixed / repeat menu for the selected entry, the way BooksEdit's
+        /// favourites tab tells the user to.
+        /// </summary>
+        private void kbRepeat_Click(object sender, EventArgs e)
+        {
+            MyGlobal.main.displayAD();
+
+            if (MyGlobal.index_booksList == -1)
+            {
+                MessageBox.Show("자주/월고정/반복에 추가할 내역을 먼저 선택하시기 바랍니다", "알림", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            showBooksMenu(null, System.Windows.Forms.Cursor.Position.X, System.Windows.Forms.Cursor.Position.Y);
+        }
+
+        /// <summary>
+        /// Shows cmsBooks for the entry at index_booksList, with the fixed day preset to that
+        /// entry's day of the month. A null control means screen coordinates.
+        /// </summary>
+        private void showBooksMenu(Control c, int x, int y)
+        {
+            Books b = (Books)MyGlobal.booksList[MyGlobal.index_booksList];
+            menuFixedday.SelectedIndex = Convert.ToInt32(b.getIlja().Substring(8, 2)) - 1;
+
+            if (c == null)
+                cmsBooks.Show(x, y);
+            else
+                cmsBooks.Show(c, x, y);
+        }
+
+        /// <summary>
+        /// A click on a row makes it the row a right click opens the menu on. Selection itself
+        /// stays with tlvBooks_AfterSelectionChange.
+        /// </summary>
+        private void tlvBooks_ClickElement(object sender, TreeListElementEventArgs e)
+        {
+            if (e.RelatedElement is TreeListRow)
+                m_iClickIndex = (e.RelatedElement as TreeListRow).SelectionIndex;
+            else
+                m_iClickIndex = -1;
+        }
+
+        /// <summary>
+        /// A right click on an entry selects it and opens cmsBooks at the mouse.
+        /// </summary>
+        private void tlvBooks_MouseClick(object sender, MouseEventArgs e)
+        {
+            m_isMouseRight = (e.Button == MouseButtons.Right);
+            m_iX = e.X;
+            m_iY = e.Y;
+
+            int n = m_iClickIndex;
+            m_iClickIndex = -1;
+            if (m_isMouseRight == false || n < 0 || n >= MyGlobal.booksList.Count)
+                return;
+
+            MyGlobal.index_booksList = n;
+            tlvBooks.Rows[n].IsSelected = true;
+            showBooksMenu(tlvBooks, m_iX, m_iY);
+        }
+
+        private void menuFixed0_Click(object sender, EventArgs e)
+        {
+            m_fgday = "0";
+            menuFixedFunc(menuFixed0.Text);
+        }
+
+        private void menuFixed1_Click(object sender, EventArgs e)
+        {
+            m_fgday = "1";
+            menuFixedFunc(menuFixed1.Text);
+        }
+
+        private void menuFixed2_Click(object sender, EventArgs e)
+        {
+            m_fgday = "2";
+            menuFixedFunc(menuFixed2.Text);
+        }
+
+        // irepeat values as MyFunc.autoProcess books them.
+        private void menuRepeat1_Click(object sender, EventArgs e) { m_iRepeat = 1; menuRepeatFunc(menuRepeat1.Text); }
+        private void menuRepeat2_Click(object sender, EventArgs e) { m_iRepeat = 2; menuRepeatFunc(menuRepeat2.Text); }
+        private void menuRepeat11_Click(object sender, EventArgs e) { m_iRepeat = 11; menuRepeatFunc(menuRepeat11.Text); }
+        private void menuRepeat12_Click(object sender, EventArgs e) { m_iRepeat = 12; menuRepeatFunc(menuRepeat12.Text); }
+        private void menuRepeat31_Click(object sender, EventArgs e) { m_iRepeat = 31; menuRepeatFunc(menuRepeat31.Text); }
+        private void menuRepeat32_Click(object sender, EventArgs e) { m_iRepeat = 32; menuRepeatFunc(menuRepeat32.Text); }
+        private void menuRepeat33_Click(object sender, EventArgs e) { m_iRepeat = 33; menuRepeatFunc(menuRepeat33.Text); }
+        private void menuRepeat41_Click(object sender, EventArgs e) { m_iRepeat = 41; menuRepeatFunc(menuRepeat41.Text); }
+
+        /// <summary>
+        /// Adds the selected entry to the monthly fixed amounts on the day chosen in menuFixedday
+        /// ("매월 말일" is day 32) with the holiday rule in m_fgday. Card payment and prepayment
+        /// entries are refused, as for favourites.
+        /// </summary>
+        private void menuFixedFunc(string strFgday)
+        {
+            Books b = (Books)MyGlobal.booksList[MyGlobal.index_booksList];
+            if (isAutoRefused(b, "월고정금액")) return;
+
+            string str = string.Format("{0}, {1}", menuFixedday.Text, strFgday);
+            DialogResult r = MessageBox.Show(string.Format("월고정금액({0})에 추가하시겠습니까?\n\n{1}", str, getBooksSumInfo()), "알림", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (r == DialogResult.Yes)
+            {
+                if (dbInsertBooksAuto(b.getUid(), true, menuFixedday.SelectedIndex + 1))
+                {
+                    MessageBox.Show(string.Format("월고정금액({0})에 추가되었습니다\n\n{1}", str, getBooksSumInfo()), "알림", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Adds the selected entry to the repeated entries from its date, repeating as m_iRepeat
+        /// says.
+        /// </summary>
+        private void menuRepeatFunc(string strRepeat)
+        {
+            Books b = (Books)MyGlobal.booksList[MyGlobal.index_booksList];
+            if (isAutoRefused(b, "반복사용")) return;
+
+            DialogResult r = MessageBox.Show(string.Format("반복사용({0})에 추가하시겠습니까?\n\n{1}", strRepeat, getBooksSumInfo()), "알림", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (r == DialogResult.Yes)
+            {
+                if (dbInsertBooksAuto(b.getUid(), false, 0))
+                {
+                    MessageBox.Show(string.Format("반복사용({0})에 추가되었습니다\n\n{1}", strRepeat, getBooksSumInfo()), "알림", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
+        }
+
+        private bool isAutoRefused(Books b, string strName)
+        {
+            if (b.fgkind.Equals("T") && (b.items.Equals("카드대금") || b.items.Equals("선결제")))
+            {
+                MessageBox.Show(string.Format("{0} 자료는 {1}에 추가할 수 없습니다", b.items, strName), "알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Copies one entry into mbpBooksFixed (isFixed, on iFixday with m_fgday) or mbpBooksRepeat
+        /// (from its own date with m_iRepeat) and queues the sync record, as dbInsertBooksFav does.
+        /// Returns false on a duplicate or a failed write.
+        /// </summary>
+        private bool dbInsertBooksAuto(Int64 iBooksid, bool isFixed, int iFixday)
+        {
+            Int64 iPrimary = MyFunc.getUid();
+            Int64 iorder = MyFunc.getOrderid();
+            string table = isFixed ? "mbpBooksFixed" : "mbpBooksRepeat";
+
+            MyFunc.isDbUsedCheck();
+            MyGlobal.isDbUse = true;
+
+            SQLiteCommand dCmd = MyGlobal.db.CreateCommand();
+            dCmd.CommandText = "select * from mbpBooks where id=@id";
+            dCmd.Parameters.AddWithValue("@id", iBooksid);
+            SQLiteDataReader dr = dCmd.ExecuteReader();
+            if (!dr.Read())
+            {
+                dr.Close();
+                MyGlobal.isDbUse = false;
+                return false;
+            }
+            string filja = Convert.ToString(dr["ilja"]);
+            string ffkind = Convert.ToString(dr["fgkind"]);
+            string fname = Convert.ToString(dr["name"]);
+            double famount = Convert.ToDouble(dr["amount"]);
+            string fitem = Convert.ToString(dr["item"]);
+            string fitems = Convert.ToString(dr["items"]);
+            string fassetsoutname = Convert.ToString(dr["assetsoutname"]);
+            string fassetsinname = Convert.ToString(dr["assetsinname"]);
+            Int64 fassetsout_id = Convert.ToInt64(dr["assetsout_id"]);
+            Int64 fassetsin_id = Convert.ToInt64(dr["assetsin_id"]);
+            int finstallment = Convert.ToInt32(dr["installment"]);
+            string fmemo = Convert.ToString(dr["memo"]);
+            string ffgcard = Convert.ToString(dr["fgcard"]);
+            dr.Close();
+
+            // Same entry on the same day (fixed) or from the same date with the same repeat.
+            dCmd = MyGlobal.db.CreateCommand();
+            if (isFixed)
+            {
+                dCmd.CommandText = "select * from mbpBooksFixed where userid=@userid and fixday=@fixday and fgkind=@fgkind and name=@name and item=@item and items=@items and assetsout_id=@assetsout_id and assetsin_id=@assetsin_id and installment=@installment and amount=@amount";
+                dCmd.Parameters.AddWithValue("@fixday", iFixday);
+            }
+            else
+            {
+                dCmd.CommandText = "select * from mbpBooksRepeat where userid=@userid and ilja=@ilja and irepeat=@irepeat and fgkind=@fgkind and name=@name and item=@item and items=@items and assetsout_id=@assetsout_id and assetsin_id=@assetsin_id and installment=@installment and amount=@amount";
+                dCmd.Parameters.AddWithValue("@ilja", filja);
+                dCmd.Parameters.AddWithValue("@irepeat", m_iRepeat);
+            }
+            dCmd.Parameters.AddWithValue("@userid", MyGlobal.iUserId);
+            dCmd.Parameters.AddWithValue("@fgkind", ffkind);
+            dCmd.Parameters.AddWithValue("@name", fname);
+            dCmd.Parameters.AddWithValue("@item", fitem);
+            dCmd.Parameters.AddWithValue("@items", fitems);
+            dCmd.Parameters.AddWithValue("@assetsout_id", fassetsout_id);
+            dCmd.Parameters.AddWithValue("@assetsin_id", fassetsin_id);
+            dCmd.Parameters.AddWithValue("@installment", finstallment);
+            dCmd.Parameters.AddWithValue("@amount", famount);
+            dr = dCmd.ExecuteReader();
+            if (dr.Read())
+            {
+                dr.Close();
+                MyGlobal.isDbUse = false;
+                MessageBox.Show(string.Format("해당 자료가 이미 {0}에 추가되어 있습니다", isFixed ? "월고정금액" : "반복사용"), "알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
+            dr.Close();
+
+            var transaction = MyGlobal.db.BeginTransaction();
+
+            dCmd = MyGlobal.db.CreateCommand();
+            if (isFixed)
+            {
+                dCmd.CommandText = "insert into mbpBooksFixed (id,userid,fixday,fgday,fgkind,name,amount,item,items,assetsoutname,assetsinname,assetsout_id,assetsin_id,installment,memo,fgcard,iorder) values (@id,@userid,@fixday,@fgday,@fgkind,@name,@amount,@item,@items,@assetsoutname,@assetsinname,@assetsout_id,@assetsin_id,@installment,@memo,@fgcard,@iorder)";
+                dCmd.Parameters.AddWithValue("@fixday", iFixday);
+                dCmd.Parameters.AddWithValue("@fgday", m_fgday);
+            }
+            else
+            {
+                dCmd.CommandText = "insert into mbpBooksRepeat (id,userid,ilja,irepeat,fgkind,name,amount,item,items,assetsoutname,assetsinname,assetsout_id,assetsin_id,installment,memo,fgcard,iorder) values (@id,@userid,@ilja,@irepeat,@fgkind,@name,@amount,@item,@items,@assetsoutname,@assetsinname,@assetsout_id,@assetsin_id,@installment,@memo,@fgcard,@iorder)";
+                dCmd.Parameters.AddWithValue("@ilja", filja);
+                dCmd.Parameters.AddWithValue("@irepeat", m_iRepeat);
+            }
+            dCmd.Parameters.AddWithValue("@id", iPrimary);
+            dCmd.Parameters.AddWithValue("@userid", MyGlobal.iUserId);
+            dCmd.Parameters.AddWithValue("@fgkind", ffkind);
+            dCmd.Parameters.AddWithValue("@name", fname);
+            dCmd.Parameters.AddWithValue("@amount", famount);
+            dCmd.Parameters.AddWithValue("@item", fitem);
+            dCmd.Parameters.AddWithValue("@items", fitems);
+            dCmd.Parameters.AddWithValue("@assetsoutname", fassetsoutname);
+            dCmd.Parameters.AddWithValue("@assetsinname", fassetsinname);
+            dCmd.Parameters.AddWithValue("@assetsout_id", fassetsout_id);
+            dCmd.Parameters.AddWithValue("@assetsin_id", fassetsin_id);
+            dCmd.Parameters.AddWithValue("@installment", finstallment);
+            dCmd.Parameters.AddWithValue("@memo", fmemo);
+            dCmd.Parameters.AddWithValue("@fgcard", ffgcard);
+            dCmd.Parameters.AddWithValue("@iorder", iorder);
+            if (dCmd.ExecuteNonQuery() == -1)
+            {
+                MyGlobal.isDbUse = false;
+                return false;
+            }
+
+            // Tags as MySync.insertBooksFixed / insertBooksRepeat read them.
+            byte[] ab = new byte[10000];
+            Int32 index = 0;
+            index = MyFunc.MakeFileLongLong(ab, iPrimary, 1, index);
+            index = MyFunc.MakeFileLongLong(ab, MyGlobal.iUserId, 2, index);
+            if (isFixed)
+            {
+                index = MyFunc.MakeFileInt(ab, iFixday, 3, index);
+                index = MyFunc.MakeFileString(ab, m_fgday, 4, index);
+            }
+            else
+            {
+                index = MyFunc.MakeFileString(ab, filja, 3, index);
+                index = MyFunc.MakeFileInt(ab, m_iRepeat, 4, index);
+            }
+            index = MyFunc.MakeFileString(ab, ffkind, 5, index);
+            index = MyFunc.MakeFileString(ab, fname, 6, index);
+            index = MyFunc.MakeFileDouble(ab, famount, 7, index);
+            index = MyFunc.MakeFileString(ab, fitem, 8, index);
+            index = MyFunc.MakeFileString(ab, fitems, 9, index);
+            index = MyFunc.MakeFileString(ab, fassetsoutname, 10, index);
+            index = MyFunc.MakeFileString(ab, fassetsinname, 11, index);
+            index = MyFunc.MakeFileLongLong(ab, fassetsout_id, 12, index);
+            index = MyFunc.MakeFileLongLong(ab, fassetsin_id, 13, index);
+            index = MyFunc.MakeFileInt(ab, finstallment, 14, index);
+            index = MyFunc.MakeFileString(ab, fmemo, 15, index);
+            index = MyFunc.MakeFileString(ab, ffgcard, 16, index);
+            index = MyFunc.MakeFileLongLong(ab, iorder, 17, index);
+
+            byte[] data = new byte[index];
+            Array.Copy(ab, data, index);
+            var value = MyFunc.Encrypt(data);
+
+            string fileName = string.Format("{0}.{1:000}1", MyFunc.getUid(), MyFunc.getTableNo(table));
+            dCmd = MyGlobal.db.CreateCommand();
+            dCmd.CommandText = "insert into mbpLog (lname,ldata,fgsync) values (@lname,@ldata,'N')";
+            dCmd.Parameters.AddWithValue("@lname", fileName);
+            dCmd.Parameters.AddWithValue("@ldata", value);
+            if (dCmd.ExecuteNonQuery() == -1)
+            {
+                MyGlobal.isDbUse = false;
+                return false;
+            }
+
+            transaction.Commit();
+            MyFunc.writeDB();
+            MyGlobal.isDbUse = false;
+            return true;
+        }
+
+        private void kbExport_Click(object sender, EventArgs e)
+        {
+            tlvBooks.Focus();
+            cmsExport.Show(System.Windows.Forms.Cursor.Position.X, System.Windows.Forms.Cursor.Position.Y);
+        }
+
+        /// <summary>
+        /// The columns of tlvBooks that are shown, without the grouping column, for the print and
+        /// the Excel file.
+        /// </summary>
+        private List<TreeListColumn> getExportColumns()
+        {
+            List<TreeListColumn> cols = new List<TreeListColumn>();
+            foreach (TreeListColumn col in tlvBooks.Columns)
+            {
+                if (col != colGroup && col.Visible) cols.Add(col);
+            }
+            return cols;
+        }
+
+        // colIlja has no header text of its own; it holds the date.
+        private string getExportHeader(TreeListColumn col)
+        {
+            return col == colIlja ? "날짜" : col.Text;
+        }
+
+        private string getExportText(int iRow, TreeListColumn col)
+        {
+            object value = tlvBooks.Rows[iRow].Cells[tlvBooks.Columns.IndexOf(col)].Value;
+            return value == null ? "" : value.ToString();
+        }
+
+        private void menuExcel_Click(object sender, EventArgs e)
+        {
+            saveFileDialog1.Filter = "엑셀파일|*.xls";
+            saveFileDialog1.FileName = string.Format("가계부_{0:0000}{1:00}.xls", MyGlobal.iCalYear, MyGlobal.iCalMonth);
+            if (saveFileDialog1.ShowDialog(this) != DialogResult.OK) return;
+
+            try
+            {
+                saveExcel(saveFileDialog1.FileName);
+            }
+            catch (IOException ex)
+            {
+                MessageBox.Show("엑셀파일을 저장할 수 없습니다\n\n" + ex.Message, "알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            MessageBox.Show("엑셀파일로 저장되었습니다\n\n" + saveFileDialog1.FileName, "알림", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// Writes the month's list as tlvBooks shows it to an .xls file: a header line with the
+        /// column names, then one line per row with the cells' text.
+        /// </summary>
+        public void saveExcel(string fileName)
+        {
+            List<TreeListColumn> cols = getExportColumns();
+            HSSFWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet(lMonth.Text);
+            IRow head = sheet.CreateRow(0);
+            for (int j = 0; j < cols.Count; j++)
+            {
+                head.CreateCell(j).SetCellValue(getExportHeader(cols[j]));
+            }
+            for (int i = 0; i < tlvBooks.Rows.Count; i++)
+            {
+                IRow row = sheet.CreateRow(i + 1);
+                for (int j = 0; j < cols.Count; j++)
+                {
+                    row.CreateCell(j).SetCellValue(getExportText(i, cols[j]));
+                }
+            }
+            using (FileStream fs = new FileStream(fileName, FileMode.Create, FileAccess.Write))
+            {
+                book.Write(fs);
+            }
+        }
+
+        /// <summary>
+        /// Prints the month's list through m_printList; its preview lets the user print or only
+        /// look when no printer exists.
+        /// </summary>
+        private void menuPrint_Click(object sender, EventArgs e)
+        {
+            m_printList = new PrintableListView.PrintableListView();
+            m_printList.Title = "가계부 " + lMonth.Text;
+
+            List<TreeListColumn> cols = getExportColumns();
+            foreach (TreeListColumn col in cols)
+            {
+                m_printList.Columns.Add(getExportHeader(col), col.Width);
+            }
+            for (int i = 0; i < tlvBooks.Rows.Count; i++)
+            {
+                string[] texts = new string[cols.Count];
+                for (int j = 0; j < cols.Count; j++)
+                {
+                    texts[j] = getExportText(i, cols[j]).Replace("\n", " ");
+                }
+                m_printList.Items.Add(new ListViewItem(texts));
+            }
+            m_printList.PrintPreview();
         }
     }
 }

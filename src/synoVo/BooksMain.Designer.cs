@@ -745,7 +745,6 @@ namespace synoVo
             this.kbHeaderImport.Image = Resources.b_null30;
             this.kbHeaderImport.Text = "엑셀가져오기";
             this.kbHeaderImport.UniqueName = "B128AA00EAA64E83609389CF2214C087";
-            this.kbHeaderImport.Visible = false;
             this.kbHeaderImport.Click += new EventHandler(this.kbHeaderImport_Click);
             this.kbHeaderStats.Checked = ButtonCheckState.Checked;
             this.kbHeaderStats.Edge = PaletteRelativeEdgeAlign.Near;

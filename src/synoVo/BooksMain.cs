@@ -30,6 +30,8 @@ namespace synoVo
         string m_fgday;
         int m_iX;
         int m_iY;
+        // Row of the last tlvBooks_ClickElement, used by the right click that follows (-1: none).
+        int m_iClickIndex = -1;
         #endregion
 
         #region Controls
