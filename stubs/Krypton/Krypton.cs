@@ -240,12 +240,14 @@ namespace ComponentFactory.Krypton.Toolkit
         public KryptonButton() { skin = new Skin(this, null); Values = new ContentValues(this); UseVisualStyleBackColor = false; }
         public ContentValues Values { get; private set; }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ((ISkinned)this).ApplySkin(); }
-        void ISkinned.ApplySkin() { ButtonSkin(skin, KryptonManager.Resolve(PaletteMode.Global, null)); }
-        internal static void ButtonSkin(Skin skin, KryptonPalette p)
+        void ISkinned.ApplySkin() { ButtonSkin(skin, KryptonManager.Resolve(PaletteMode.Global, null), false); }
+        // A button takes the palette's colours, not its parent's; a checked one is drawn darker.
+        internal static void ButtonSkin(Skin skin, KryptonPalette p, bool pressed)
         {
-            if (p == null) { skin.Apply(null, Color.Empty, Color.Empty); return; }
-            PaletteTriple t = p.Common.StateCommon;
-            skin.Apply(t.Content.ShortText.Font, t.Content.ShortText.Color1, t.Back.Color1);
+            PaletteTriple t = p == null ? null : p.Common.StateCommon;
+            Color back = Skin.Pick(t == null ? (Color?)null : t.Back.Color1, SystemColors.Control);
+            skin.Apply(t == null ? null : t.Content.ShortText.Font, t == null ? Color.Empty : t.Content.ShortText.Color1,
+                pressed ? ControlPaint.Dark(back, 0f) : back);
         }
     }
 
@@ -285,7 +287,8 @@ namespace ComponentFactory.Krypton.Toolkit
             base.OnClick(e);
         }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ((ISkinned)this).ApplySkin(); }
-        void ISkinned.ApplySkin() { KryptonButton.ButtonSkin(skin, KryptonManager.Resolve(mode, palette)); }
+        protected override void OnCheckedChanged(EventArgs e) { ((ISkinned)this).ApplySkin(); base.OnCheckedChanged(e); }
+        void ISkinned.ApplySkin() { if (skin != null) KryptonButton.ButtonSkin(skin, KryptonManager.Resolve(mode, palette), Checked); }
     }
 
     public class CheckButtonCollection : Collection<KryptonCheckButton>
