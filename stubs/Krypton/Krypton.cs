@@ -221,17 +221,18 @@ namespace ComponentFactory.Krypton.Toolkit
     }
 
     // ---- forms and buttons ----
+    // Takes the global palette's back colour unless the form's code has set a BackColor of its own.
     public class KryptonForm : Form, ISkinned
     {
-        readonly Skin skin;
-        public KryptonForm() { skin = new Skin(this, null); }
-        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplySkin(); }
-        public void ApplySkin()
+        Color applied;
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ((ISkinned)this).ApplySkin(); }
+        void ISkinned.ApplySkin()
         {
             KryptonPalette p = KryptonManager.Resolve(PaletteMode.Global, null);
-            skin.Apply(null, Color.Empty, p == null ? Color.Empty : p.Common.StateCommon.Back.Color1);
+            Color c = p == null ? Color.Empty : p.Common.StateCommon.Back.Color1;
+            if (c.IsEmpty || BackColor != (applied.IsEmpty ? DefaultBackColor : applied)) return;
+            BackColor = applied = c;
         }
-        void ISkinned.ApplySkin() { ApplySkin(); }
     }
 
     public class KryptonButton : Button, ISkinned
