@@ -102,7 +102,7 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteStyle Common { get; private set; }
         public PaletteHeaderStyles HeaderStyles { get; private set; }
         public PaletteInputControlStyles InputControlStyles { get; private set; }
-        public event EventHandler PalettePaint;
+        internal event EventHandler PalettePaint;
         void OnChanged() { if (PalettePaint != null) PalettePaint(this, EventArgs.Empty); }
     }
 
@@ -112,7 +112,6 @@ namespace ComponentFactory.Krypton.Toolkit
         static PaletteModeManager mode;
         static KryptonPalette palette;
         public KryptonManager() { }
-        public KryptonManager(IContainer container) : this() { container.Add(this); }
         public PaletteModeManager GlobalPaletteMode { get { return mode; } set { mode = value; Refresh(); } }
         public KryptonPalette GlobalPalette
         {
@@ -496,7 +495,7 @@ namespace ComponentFactory.Krypton.Toolkit
         public string UniqueName { get; set; }
         public bool Visible { get { return visible; } set { visible = value; Notify(); } }
         public event EventHandler Click;
-        public void PerformClick() { if (Click != null) Click(this, EventArgs.Empty); }
+        internal void PerformClick() { if (Click != null) Click(this, EventArgs.Empty); }
         void Notify() { if (Changed != null) Changed(); }
     }
 
