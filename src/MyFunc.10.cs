@@ -3,9 +3,9 @@ using System.Net;
 
 static public partial class MyFunc
 {
-    static string key  = "YOUR_KEY_1";
-    static string key2 = "YOUR_KEY_2";
-    static string key3 = "YOUR_KEY_3";
+    static string key  = "synoVo.LogKey.01";
+    static string key2 = "synoVo.HexKey.02";
+    static string key3 = "synoVo.HexKey.03";
 
     /// <summary>
     /// Sums amount minus amountdc over every book row of this user whose assetsout_id is the given

@@ -10,12 +10,12 @@ public static partial class MyFunc
             // must be set before Open, so db2 repeats it.
             MyGlobal.db = new SQLiteConnection(conn.ToString());
 			//Password for synoVo
-            MyGlobal.db.SetPassword("DATABASE_PASSWORD_PLACEHOLDER");
+            MyGlobal.db.SetPassword("YOUR_DB_PASSWORD");
             MyGlobal.db.Open();
             // Same connection string as db, so db2 opens a second independent connection to the
             // same file.
             MyGlobal.db2 = new SQLiteConnection(conn.ToString());
-            MyGlobal.db2.SetPassword("DATABASE_PASSWORD_PLACEHOLDER");
+            MyGlobal.db2.SetPassword("YOUR_DB_PASSWORD");
             MyGlobal.db2.Open();
 	}
 }

@@ -698,4 +698,36 @@ public static partial class MyFunc
 
     }
 
+    // inputMoney for an amount that may be negative (keyAmountMPress lets '-' through): a leading '-' stays in front.
+    // The text is set once, only when it changes, so the TextChanged handler that calls this comes back at most once.
+    public static void inputMoneyM(KryptonTextBox keAmount)
+    {
+        string sign = keAmount.Text.StartsWith("-") ? "-" : "";
+        string sum1 = "";
+        foreach (char c in keAmount.Text)
+        {
+            if ((c >= '0' && c <= '9') || (MyGlobal.isDotMoney && c == '.' && sum1.IndexOf('.') < 0))
+                sum1 += c;
+        }
+
+        if (MyGlobal.isDotMoney)
+        {
+            while (sum1.Length >= 2 && sum1[0] == '0' && sum1[1] != '.')
+                sum1 = sum1.Substring(1);
+            int ii = sum1.IndexOf('.');
+            if (ii == -1 && sum1.Length > 10) sum1 = sum1.Substring(0, 10);
+            else if (ii > 10) sum1 = sum1.Substring(0, 10) + sum1.Substring(ii);
+            ii = sum1.IndexOf('.');
+            if (ii >= 0 && sum1.Length > ii + 3) sum1 = sum1.Substring(0, ii + 3);
+        }
+        else if (!sum1.Equals(""))
+            sum1 = formatMoneyM(Convert.ToDouble(sum1));
+
+        if (!keAmount.Text.Equals(sign + sum1))
+            keAmount.Text = sign + sum1;
+
+        keAmount.SelectionStart = keAmount.Text.Length;
+        keAmount.ScrollToCaret();
+    }
+
 }
