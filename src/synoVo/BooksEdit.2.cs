@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ComponentFactory.Krypton.Toolkit;
+using CG.Controls.Grid.Data;
 
 namespace synoVo
 {
@@ -86,6 +87,97 @@ namespace synoVo
 		private KryptonTextBox keAmountTS;
 
 		private bool m_isFirst = true;
+
+		// 저축, 이체, 카드대금, 선결제, 현금서비스의 출금(O)/입금(I) 계좌
+		private long m_iAssetsSO = 0;
+		private long m_iAssetsSI = 0;
+		private long m_iAssetsTO = 0;
+		private long m_iAssetsTI = 0;
+		private long m_iAssetsTCO = 0;
+		private long m_iAssetsTCI = 0;
+		private long m_iAssetsTSO = 0;
+		private long m_iAssetsTSI = 0;
+		private long m_iAssetsTHO = 0;
+		private long m_iAssetsTHI = 0;
+
+		private bool m_isItemIClick = false;
+
+		// 저장된 내역의 계좌(SMS 계좌 기억용)
+		private long m_iAssetsOutId = 0;
+		private long m_iAssetsInId = 0;
+
+		// 선결제할 할부 내역(BooksInst)
+		private ArrayList m_booksInstSettleList;
+
+		// 카드대금: 리볼빙 금액, 청구년월
+		private double m_dAmountRevTC = 0;
+		private int m_iReqYearTC = 0;
+		private int m_iReqMonthTC = 0;
+
+		// 내역 검색
+		private ArrayList m_searchList;
+		private ArrayList m_searchSortList;
+
+		/// <summary>
+		/// iSqlMode 1 writes a new entry and 2 edits MyGlobal.booksList[MyGlobal.index_booksList];
+		/// 11 (asset screen) is a new entry on the account iId and 22 (card and asset screens) edits
+		/// like 2; 3 opens on the SMS list.
+		/// </summary>
+		public BooksEdit(int iSqlMode, long iId)
+		{
+			InitializeComponent();
+
+			MyGlobal.booksEdit = this;
+
+			m_iSqlMode = (iSqlMode == 2 || iSqlMode == 22) ? 2 : 1;
+			m_iTabIndex = (iSqlMode == 3) ? 8 : 1;
+
+			m_tempColor = this.keNameE.StateActive.Border.Color1;
+
+			m_smsList = new ArrayList();
+			m_booksInstSettleList = new ArrayList();
+			this.keAmountRev.Text = "0";
+			this.keAmountTS.Text = "0";
+
+			if (iSqlMode == 11)
+			{
+				setAssetsIds(iId, iId);
+			}
+
+			if (m_iSqlMode == 2)
+			{
+				Books books = (Books)MyGlobal.booksList[MyGlobal.index_booksList];
+				Books m = getBooksInfo(books.getUid());
+
+				setAssetsIds(m.getAssetsin_id(), m.getAssetsout_id());
+				m_iUser2Id = m.getUser2id();
+				m_sItem = m.getItem();
+				if (m.getInstallment() > 0) m_iInstallmentE = m.getInstallment() - 1;
+				m_iTabIndex = getTabIndex(m);
+
+				// 수정일 때는 두번째 버튼이 삭제
+				this.kbSavego.Values.Text = "삭제";
+			}
+			else
+			{
+				kdIljaSet(new DateTime(MyGlobal.iSelYear, MyGlobal.iSelMonth, MyGlobal.iSelDay));
+			}
+
+			// 가계부(사용자)
+			int index = 0;
+			foreach (User user in MyGlobal.userList)
+			{
+				this.kcUser.Items.Add(user.getUsername());
+				if (user.getUid() == MyGlobal.iUserId) this.kcUser.SelectedIndex = index;
+				index++;
+			}
+			if (MyGlobal.userList.Count < 2) this.kcUser.Visible = false;
+
+			// The chosen tab's Enter reads its lists once the form shows with focus in it.
+			this.tcBooksEdit.SelectedIndex = m_iTabIndex;
+			Control[] ctl = { keNameI, keNameE, kcAssetsSO, kcAssetsTO, kcAssetsTCI, kcAssetsTSI, kcAssetsTHO, tlvBooksFav, tlvSms };
+			this.ActiveControl = ctl[m_iTabIndex];
+		}
 
 		private void tpExpense_Enter(object sender, EventArgs e)
 		{
@@ -901,5 +993,500 @@ namespace synoVo
 			return true;
 		}
 		#endregion
+
+		/// <summary>
+		/// Reads one mbpBooks row into a Books; a missing row gives an empty Books with uid 0.
+		/// </summary>
+		public Books getBooksInfo(long iUid)
+		{
+			Books books = new Books();
+
+			SQLiteCommand command = MyGlobal.db.CreateCommand();
+			command.CommandText = "select * from mbpBooks where id=@id";
+			command.Parameters.AddWithValue("@id", iUid);
+
+			SQLiteDataReader dr = command.ExecuteReader();
+			if (dr.Read())
+			{
+				books.setUid(Convert.ToInt64(dr["id"]));
+				books.setIlja(Convert.ToString(dr["ilja"]));
+				books.setFgkind(Convert.ToString(dr["fgkind"]));
+				books.setFgcard(Convert.ToString(dr["fgcard"]));
+				books.setName(Convert.ToString(dr["name"]));
+				books.setItem(Convert.ToString(dr["item"]));
+				books.setItems(Convert.ToString(dr["items"]));
+				books.setAssetsinname(Convert.ToString(dr["assetsinname"]));
+				books.setAssetsoutname(Convert.ToString(dr["assetsoutname"]));
+				books.setAssetsin_id(Convert.ToInt64(dr["assetsin_id"]));
+				books.setAssetsout_id(Convert.ToInt64(dr["assetsout_id"]));
+				books.setAmount(Convert.ToDouble(dr["amount"]));
+				books.setAmountdc(Convert.ToDouble(dr["amountdc"]));
+				books.setInstallment(Convert.ToInt32(dr["installment"]));
+				books.setIorder(Convert.ToInt64(dr["iorder"]));
+				books.setUser2id(Convert.ToInt64(dr["user2id"]));
+				if (Convert.ToInt64(dr["user2id"]) == 1)
+				{
+					books.setUser2("");
+				}
+				else
+				{
+					books.setUser2(MyFunc.EZ_getUser2Name(Convert.ToInt64(dr["user2id"])));
+				}
+				books.setMemo(Convert.ToString(dr["memo"]));
+			}
+			dr.Close();
+
+			return books;
+		}
+
+		/// <summary>
+		/// Fills m_searchList with the names written before on this tab's kind (mbpBooksQuick),
+		/// the most used first; keName*_TextChanged picks the suggestions from it.
+		/// </summary>
+		private void readSearch()
+		{
+			m_searchList = new ArrayList();
+			m_searchSortList = new ArrayList();
+
+			MyFunc.isDbUsedCheck();
+			MyGlobal.isDbUse = true;
+
+			SQLiteCommand command = MyGlobal.db.CreateCommand();
+			command.CommandText = "select * from mbpBooksQuick where userid=@userid and fgkind=@fgkind order by irefer desc";
+			command.Parameters.AddWithValue("@userid", MyGlobal.iUserId);
+			command.Parameters.AddWithValue("@fgkind", (m_iTabIndex == 0) ? "I" : "E");
+
+			SQLiteDataReader dr = command.ExecuteReader();
+			while (dr.Read())
+			{
+				m_searchList.Add(Convert.ToString(dr["name"]));
+			}
+			dr.Close();
+
+			MyGlobal.isDbUse = false;
+		}
+
+		/// <summary>
+		/// Every tab shows the same date, so a tab change keeps the day being written.
+		/// </summary>
+		public void kdIljaSet(DateTime dt)
+		{
+			this.kdIljaI.Value = dt;
+			this.kdIljaE.Value = dt;
+			this.kdIljaS.Value = dt;
+			this.kdIljaT.Value = dt;
+			this.kdIljaTC.Value = dt;
+			this.kdIljaTS.Value = dt;
+			this.kdIljaTH.Value = dt;
+		}
+
+		// 입금(in)과 출금(out) 계좌를 모든 탭에 설정
+		private void setAssetsIds(long iInId, long iOutId)
+		{
+			m_iAssetsI = m_iAssetsSI = m_iAssetsTI = m_iAssetsTCI = m_iAssetsTSI = m_iAssetsTHI = iInId;
+			m_iAssetsE = m_iAssetsSO = m_iAssetsTO = m_iAssetsTCO = m_iAssetsTSO = m_iAssetsTHO = iOutId;
+		}
+
+		// 내역의 탭: 수입 0, 지출 1, 저축 2, 이체 3, 카드대금 4, 선결제 5, 현금서비스 6
+		private int getTabIndex(Books m)
+		{
+			if (m.getFgkind().Equals("I")) return 0;
+			if (m.getFgkind().Equals("E")) return 1;
+			if (m.getFgkind().Equals("S")) return 2;
+			if (m.getItems().Equals("카드대금")) return 4;
+			if (m.getItems().Equals("선결제")) return 5;
+			if (m.getItems().Equals("현금서비스")) return 6;
+			return 3;
+		}
+
+		// The edited entry, read only on the first tab entry (m_isFirst), as on the E and I tabs.
+		private Books getEditBooks()
+		{
+			if (m_iSqlMode != 2 || m_isFirst == false) return null;
+
+			Books books = (Books)MyGlobal.booksList[MyGlobal.index_booksList];
+			return getBooksInfo(books.getUid());
+		}
+
+		// 할부: index 0 is 일시불 and index n-1 is n months, as on the E tab.
+		private void setInstallment(KryptonComboBox kcInstallment, int index)
+		{
+			kcInstallment.Items.Clear();
+			kcInstallment.Items.Add("일시불");
+			for (int i = 2; i <= 60; i++)
+			{
+				kcInstallment.Items.Add(string.Format("{0}개월 할부", i));
+			}
+			kcInstallment.SelectedIndex = (index >= 0 && index < 60) ? index : 0;
+		}
+
+		// 결제자, as on the E tab
+		private void setUser2(KryptonComboBox kcUser2, Label lUser2)
+		{
+			kcUser2.Items.Clear();
+
+			int index = 0;
+			int i1 = 0;
+			foreach (User user in MyGlobal.user2List)
+			{
+				kcUser2.Items.Add(user.getUsername());
+
+				if (user.getUid() == m_iUser2Id)
+				{
+					i1 = index;
+				}
+				index++;
+			}
+			kcUser2.SelectedIndex = i1;
+
+			// 결제자가 없으면
+			if (MyGlobal.user2List.Count < 2)
+			{
+				lUser2.Visible = false;
+				kcUser2.Visible = false;
+			}
+		}
+
+		private void tpSaving_Enter(object sender, EventArgs e)
+		{
+			m_isLoad = true;
+
+			m_iTabIndex = 2;
+
+			m_tempColor = this.keAmountS.StateActive.Border.Color1;
+
+			MyGlobal.items = "";
+
+			Books m = getEditBooks();
+
+			readAssets();
+
+			setInstallment(this.kcInstallmentSO, m_iInstallmentE);
+
+			// 품목
+			readItem();
+
+			setUser2(this.kcUser2S, this.lUser2S);
+
+			if (m != null)
+			{
+				this.kdIljaS.Value = MyFunc.getDate(m.getIlja());
+				this.keAmountS.Text = MyFunc.formatMoneyM(m.getAmount());
+
+				MyGlobal.items = m.getItems();
+				displayItems(true);
+
+				this.krMemoS.Text = m.getMemo();
+
+				m_isFirst = false;
+			}
+			else if (m_iSqlMode != 2)
+			{
+				this.keAmountS.Text = "0";
+			}
+
+			this.kcAssetsSO.Focus();
+
+			m_isLoad = false;
+		}
+
+		private void tpTransfer_Enter(object sender, EventArgs e)
+		{
+			m_isLoad = true;
+
+			m_iTabIndex = 3;
+
+			m_tempColor = this.keAmountT.StateActive.Border.Color1;
+
+			Books m = getEditBooks();
+
+			readAssets();
+
+			setInstallment(this.kcInstallmentTO, m_iInstallmentE);
+
+			setUser2(this.kcUser2T, this.lUser2T);
+
+			if (m != null)
+			{
+				this.kdIljaT.Value = MyFunc.getDate(m.getIlja());
+				this.keAmountT.Text = MyFunc.formatMoneyM(m.getAmount());
+				this.krMemoT.Text = m.getMemo();
+
+				m_isFirst = false;
+			}
+			else if (m_iSqlMode != 2)
+			{
+				this.keAmountT.Text = "0";
+			}
+
+			this.kcAssetsTO.Focus();
+
+			m_isLoad = false;
+		}
+
+		private void tpPayment_Enter(object sender, EventArgs e)
+		{
+			m_isLoad = true;
+
+			m_iTabIndex = 4;
+
+			m_tempColor = this.keAmountTC.StateActive.Border.Color1;
+
+			Books m = getEditBooks();
+
+			if (m != null)
+			{
+				// 청구년월과 리볼빙 금액은 mbpBooksPayment, mbpBooksInst(fggubun 2)에 있음
+				MyFunc.isDbUsedCheck();
+				MyGlobal.isDbUse = true;
+
+				SQLiteCommand command = MyGlobal.db.CreateCommand();
+				command.CommandText = "select * from mbpBooksPayment where userid=@userid and books_id=@books_id";
+				command.Parameters.AddWithValue("@userid", MyGlobal.iUserId);
+				command.Parameters.AddWithValue("@books_id", m.getUid());
+
+				SQLiteDataReader dr = command.ExecuteReader();
+				if (dr.Read())
+				{
+					m_iReqYearTC = Convert.ToInt32(dr["reqyear"]);
+					m_iReqMonthTC = Convert.ToInt32(dr["reqmonth"]);
+				}
+				dr.Close();
+
+				command = MyGlobal.db.CreateCommand();
+				command.CommandText = "select * from mbpBooksInst where userid=@userid and books_id=@books_id and fggubun='2'";
+				command.Parameters.AddWithValue("@userid", MyGlobal.iUserId);
+				command.Parameters.AddWithValue("@books_id", m.getUid());
+
+				dr = command.ExecuteReader();
+				if (dr.Read())
+				{
+					this.keAmountRev.Text = MyFunc.formatMoneyM(Convert.ToDouble(dr["amount"]));
+				}
+				dr.Close();
+
+				MyGlobal.isDbUse = false;
+			}
+
+			// 청구년월: 처음에는 일자의 년월
+			if (m_iReqYearTC == 0)
+			{
+				m_iReqYearTC = this.kdIljaTC.Value.Year;
+				m_iReqMonthTC = this.kdIljaTC.Value.Month;
+			}
+
+			readAssets();
+
+			setInstallment(this.kcInstallmentTCO, 0);
+
+			setUser2(this.kcUser2TC, this.lUser2TC);
+
+			this.kdReqTC.Value = new DateTime(m_iReqYearTC, m_iReqMonthTC, 1);
+			setReqAmountTC();
+
+			if (m != null)
+			{
+				this.kdIljaTC.Value = MyFunc.getDate(m.getIlja());
+				this.keAmountTC.Text = MyFunc.formatMoneyM(m.getAmount());
+				this.krMemoTC.Text = m.getMemo();
+
+				m_isFirst = false;
+			}
+			else if (m_iSqlMode != 2)
+			{
+				this.keAmountTC.Text = this.keAmountReq.Text;
+			}
+
+			this.kcAssetsTCI.Focus();
+
+			m_isLoad = false;
+		}
+
+		/// <summary>
+		/// Shows what the chosen card bills for m_iReqYearTC/m_iReqMonthTC, the amount the automatic
+		/// card payment (MyFunc.6) books; a new entry pays that amount unless the user changes it.
+		/// </summary>
+		private void setReqAmountTC()
+		{
+			MyFunc.isDbUsedCheck();
+			MyGlobal.isDbUse = true;
+
+			double amount = MyFunc.getReqAmountWithSettle(m_iAssetsTCI, m_iReqYearTC, m_iReqMonthTC);
+
+			MyGlobal.isDbUse = false;
+
+			this.keAmountReq.Text = MyFunc.formatMoneyM(amount);
+
+			if (m_isLoad == false && m_iSqlMode != 2)
+			{
+				this.keAmountTC.Text = this.keAmountReq.Text;
+			}
+		}
+
+		private void tpSettle_Enter(object sender, EventArgs e)
+		{
+			m_isLoad = true;
+
+			m_iTabIndex = 5;
+
+			m_tempColor = this.kdIljaTS.StateActive.Border.Color1;
+
+			Books m = getEditBooks();
+
+			readAssets();
+
+			setInstallment(this.kcInstallmentTSO, 0);
+
+			setUser2(this.kcUser2TS, this.lUser2TS);
+
+			if (m != null)
+			{
+				this.kdIljaTS.Value = MyFunc.getDate(m.getIlja());
+				this.krMemoTS.Text = m.getMemo();
+
+				m_isFirst = false;
+			}
+
+			// Ticks are kept when focus comes back to the tab; the card handler redraws on a new card.
+			if (m != null || m_booksInstSettleList.Count == 0)
+			{
+				drawSettleList();
+			}
+
+			this.kcAssetsTSI.Focus();
+
+			m_isLoad = false;
+		}
+
+		/// <summary>
+		/// Lists the card's installments (fggubun 0) that no prepayment holds and whose billing month
+		/// has no card payment (mbpBooksPayment) yet; in edit mode the rows this entry settled are
+		/// listed ticked. The amount is the sum of the ticked rows.
+		/// </summary>
+		private void drawSettleList()
+		{
+			m_booksInstSettleList = new ArrayList();
+			Hashtable booksNames = new Hashtable();
+
+			long settleId = 0;
+			if (m_iSqlMode == 2)
+			{
+				settleId = ((Books)MyGlobal.booksList[MyGlobal.index_booksList]).getUid();
+			}
+
+			MyFunc.isDbUsedCheck();
+			MyGlobal.isDbUse = true;
+
+			ArrayList paidList = new ArrayList();
+			SQLiteCommand command = MyGlobal.db.CreateCommand();
+			command.CommandText = "select * from mbpBooksPayment where userid=@userid and assets_id=@assets_id";
+			command.Parameters.AddWithValue("@userid", MyGlobal.iUserId);
+			command.Parameters.AddWithValue("@assets_id", m_iAssetsTSI);
+
+			SQLiteDataReader dr = command.ExecuteReader();
+			while (dr.Read())
+			{
+				paidList.Add(string.Format("{0:0000}{1:00}", Convert.ToInt32(dr["reqyear"]), Convert.ToInt32(dr["reqmonth"])));
+			}
+			dr.Close();
+
+			command = MyGlobal.db.CreateCommand();
+			command.CommandText = "select i.*, b.ilja as books_ilja, b.iorder as books_iorder, b.name as books_name, b.installment as books_installment from mbpBooksInst i, mbpBooks b where i.books_id=b.id and i.userid=@userid and i.assets_id=@assets_id and i.fggubun='0' and (i.settle_books_id=0 or i.settle_books_id=@settle_books_id)";
+			command.Parameters.AddWithValue("@userid", MyGlobal.iUserId);
+			command.Parameters.AddWithValue("@assets_id", m_iAssetsTSI);
+			command.Parameters.AddWithValue("@settle_books_id", settleId);
+
+			dr = command.ExecuteReader();
+			while (dr.Read())
+			{
+				BooksInst booksInst = new BooksInst();
+				booksInst.uid = Convert.ToInt64(dr["id"]);
+				booksInst.ilja = Convert.ToString(dr["ilja"]);
+				booksInst.books_id = Convert.ToInt64(dr["books_id"]);
+				booksInst.books_ilja = Convert.ToString(dr["books_ilja"]);
+				booksInst.books_iorder = Convert.ToInt64(dr["books_iorder"]);
+				booksInst.ino = Convert.ToInt32(dr["ino"]);
+				booksInst.amount = Convert.ToDouble(dr["amount"]);
+				booksInst.amountcharge = Convert.ToDouble(dr["amountcharge"]);
+				booksInst.reqyear = Convert.ToInt32(dr["reqyear"]);
+				booksInst.reqmonth = Convert.ToInt32(dr["reqmonth"]);
+				booksInst.isSel = (settleId != 0 && Convert.ToInt64(dr["settle_books_id"]) == settleId);
+
+				string reqYM = (booksInst.reqyear > 0) ? string.Format("{0:0000}{1:00}", booksInst.reqyear, booksInst.reqmonth) : MyFunc.getReqYM(m_iAssetsTSI, booksInst.ilja);
+				if (!booksInst.isSel && paidList.Contains(reqYM)) continue;
+
+				m_booksInstSettleList.Add(booksInst);
+				booksNames[booksInst.books_id] = new string[] { Convert.ToString(dr["books_name"]), Convert.ToString(dr["books_installment"]) };
+			}
+			dr.Close();
+
+			MyGlobal.isDbUse = false;
+
+			m_booksInstSettleList.Sort(new SortBooksInstList());
+
+			this.tlvBooksTS.DataSource = null;
+			this.tlvBooksTS.Rows.Clear();
+
+			foreach (BooksInst booksInst in m_booksInstSettleList)
+			{
+				string[] names = (string[])booksNames[booksInst.books_id];
+
+				TreeListRow row = new TreeListRow(this.tlvBooksTS);
+				row.Cells.Add(new TreeListCell(""));
+				row.Cells.Add(new TreeListCell(booksInst.isSel));
+				row.Cells.Add(new TreeListCell(booksInst.ilja));
+				row.Cells.Add(new TreeListCell(names[0]));
+				row.Cells.Add(new TreeListCell(MyFunc.formatMoneyM(booksInst.amount + booksInst.amountcharge)));
+				row.Cells.Add(new TreeListCell(names[1].Equals("1") ? "" : string.Format("{0}/{1}", booksInst.ino, names[1])));
+				this.tlvBooksTS.Rows.Add(row);
+			}
+
+			setSettleAmount();
+		}
+
+		// 선결제 금액: 선택한 할부 내역의 합
+		private void setSettleAmount()
+		{
+			double amount = 0;
+			foreach (BooksInst booksInst in m_booksInstSettleList)
+			{
+				if (booksInst.isSel) amount += booksInst.amount + booksInst.amountcharge;
+			}
+			this.keAmountTS.Text = MyFunc.formatMoneyM(amount);
+		}
+
+		private void tpCash_Enter(object sender, EventArgs e)
+		{
+			m_isLoad = true;
+
+			m_iTabIndex = 6;
+
+			m_tempColor = this.keAmountTH.StateActive.Border.Color1;
+
+			Books m = getEditBooks();
+
+			readAssets();
+
+			setInstallment(this.kcInstallmentTHO, m_iInstallmentE);
+
+			setUser2(this.kcUser2TH, this.lUser2TH);
+
+			if (m != null)
+			{
+				this.kdIljaTH.Value = MyFunc.getDate(m.getIlja());
+				this.keAmountTH.Text = MyFunc.formatMoneyM(m.getAmount());
+				this.krMemoTH.Text = m.getMemo();
+
+				m_isFirst = false;
+			}
+			else if (m_iSqlMode != 2)
+			{
+				this.keAmountTH.Text = "0";
+			}
+
+			this.kcAssetsTHO.Focus();
+
+			m_isLoad = false;
+		}
 	}
 }
