@@ -5,5 +5,9 @@ namespace synoVo
 {
     public partial class SettingCloud : Form
     {
+        public SettingCloud()
+        {
+            InitializeComponent();
+        }
     }
 }
