@@ -5,5 +5,9 @@ namespace synoVo
 {
     public partial class BooksSearch : Form
     {
+        public void booksSearchRedraw()
+        {
+            throw new NotImplementedException("issue 10");
+        }
     }
 }
