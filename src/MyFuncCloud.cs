@@ -122,7 +122,7 @@ public static partial class MyFunc
     /// auth/v1.0 as removeBackupNew does it: the storage URL and the token, or null when the store refuses. A store
     /// that can't be reached raises WebException.
     /// </summary>
-    static internal string[] cloudAuth()
+    static public string[] cloudAuth()
     {
         HttpWebRequest req = (HttpWebRequest)WebRequest.Create(Url("https://ssproxy.ucloudbiz.olleh.com:443/auth/v1.0"));
         req.Method = "GET";
@@ -146,7 +146,7 @@ public static partial class MyFunc
     /// One request to storage URL/name/name... with the token; body (if any) is sent as it is. Returns the status code,
     /// an error status included, and the answer's bytes in data.
     /// </summary>
-    static internal int cloudCall(string[] auth, string method, byte[] body, out byte[] data, params string[] names)
+    static public int cloudCall(string[] auth, string method, byte[] body, out byte[] data, params string[] names)
     {
         string url = auth[0];
         foreach (string name in names) url += "/" + Uri.EscapeDataString(name);

@@ -38,7 +38,7 @@ namespace synoVo
             // 금액 font를 확장한다
             if (MyGlobal.privateFont != null)
             {
-                this.klAmount.StateCommon.ShortText.Font = new System.Drawing.Font(MyGlobal.privateFont.Families[0], MyGlobal.fontSize);
+                this.klAmount.StateCommon.ShortText.Font = new System.Drawing.Font(MyGlobal.privateFont.Families[0].Name, MyGlobal.fontSize);
             }
 
             // Focus is set after a short delay, once the form is shown, since focusing during

@@ -38,22 +38,22 @@ namespace synoVo
             swSignH.Font = new Font(MyGlobal.font2Name, MyGlobal.fontSize);
             if (MyGlobal.privateFont != null)
             {
-                klAmountH.StateCommon.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], MyGlobal.fontSize);
+                klAmountH.StateCommon.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, MyGlobal.fontSize);
             }
             swSignF.Font = new Font(MyGlobal.font2Name, MyGlobal.fontSize);
             if (MyGlobal.privateFont != null)
             {
-                klAmountF.StateCommon.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], MyGlobal.fontSize);
+                klAmountF.StateCommon.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, MyGlobal.fontSize);
             }
             swSignX.Font = new Font(MyGlobal.font2Name, MyGlobal.fontSize);
             if (MyGlobal.privateFont != null)
             {
-                klAmountX.StateCommon.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], MyGlobal.fontSize);
+                klAmountX.StateCommon.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, MyGlobal.fontSize);
             }
             swSignB.Font = new Font(MyGlobal.font2Name, MyGlobal.fontSize);
             if (MyGlobal.privateFont != null)
             {
-                klAmountB.StateCommon.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], MyGlobal.fontSize);
+                klAmountB.StateCommon.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, MyGlobal.fontSize);
             }
             // The debt sign switch starts on minus (State2). In edit mode it is overwritten from
             // the stored balance.

@@ -29,14 +29,14 @@ namespace synoVo
             // If no private font is loaded, the designer fonts stay in place.
             if (MyGlobal.privateFont != null)
             {
-                kpHeader.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], 10.0f);
-                kpHeader.HeaderStyles.HeaderCommon.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], 14.0f, FontStyle.Bold); 
-                kpButton.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], (float)MyGlobal.fontSize);
+                kpHeader.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, 10.0f);
+                kpHeader.HeaderStyles.HeaderCommon.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, 14.0f, FontStyle.Bold); 
+                kpButton.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, (float)MyGlobal.fontSize);
             }
 
             tlvMain.Font = new Font(MyGlobal.font2Name, (float)MyGlobal.fontSize);
             tlvKind.Font = new Font(MyGlobal.font2Name, (float)MyGlobal.fontSize);
-            if (MyGlobal.privateFont != null) lHeader.Font = new Font(MyGlobal.privateFont.Families[0], 11.0f);
+            if (MyGlobal.privateFont != null) lHeader.Font = new Font(MyGlobal.privateFont.Families[0].Name, 11.0f);
         }
 
         private void kcsKind_CheckedButtonChanged(object sender, EventArgs e)

@@ -88,6 +88,9 @@ namespace synoVo
 
 		private bool m_isFirst = true;
 
+		// 목록을 읽은 탭(tp*_Enter)
+		private int m_iEnterTab = -1;
+
 		// 저축, 이체, 카드대금, 선결제, 현금서비스의 출금(O)/입금(I) 계좌
 		private long m_iAssetsSO = 0;
 		private long m_iAssetsSI = 0;
@@ -181,6 +184,11 @@ namespace synoVo
 
 		private void tpExpense_Enter(object sender, EventArgs e)
 		{
+			// Mono raises a tab page's Enter again whenever focus moves between its controls, so the
+			// tab is read only when it becomes the entered one.
+			if (m_iEnterTab == 1) return;
+			m_iEnterTab = 1;
+
 			// m_isLoad stays true for the whole fill so that the installment and billing-discount
 			// SelectedIndexChanged handlers return early while the pickers are rebuilt; clearing
 			// it before the end would let them move focus or recompute the discount.
@@ -441,6 +449,9 @@ namespace synoVo
 		//신용카드 지출결제를 위해 Tab index추가
 		private void tpIncome_Enter(object sender, EventArgs e)
 		{
+			if (m_iEnterTab == 0) return;
+			m_iEnterTab = 0;
+
 			m_isLoad = true;
 
 			m_iTabIndex = 0;
@@ -1149,6 +1160,9 @@ namespace synoVo
 
 		private void tpSaving_Enter(object sender, EventArgs e)
 		{
+			if (m_iEnterTab == 2) return;
+			m_iEnterTab = 2;
+
 			m_isLoad = true;
 
 			m_iTabIndex = 2;
@@ -1192,6 +1206,9 @@ namespace synoVo
 
 		private void tpTransfer_Enter(object sender, EventArgs e)
 		{
+			if (m_iEnterTab == 3) return;
+			m_iEnterTab = 3;
+
 			m_isLoad = true;
 
 			m_iTabIndex = 3;
@@ -1226,6 +1243,9 @@ namespace synoVo
 
 		private void tpPayment_Enter(object sender, EventArgs e)
 		{
+			if (m_iEnterTab == 4) return;
+			m_iEnterTab = 4;
+
 			m_isLoad = true;
 
 			m_iTabIndex = 4;
@@ -1325,6 +1345,9 @@ namespace synoVo
 
 		private void tpSettle_Enter(object sender, EventArgs e)
 		{
+			if (m_iEnterTab == 5) return;
+			m_iEnterTab = 5;
+
 			m_isLoad = true;
 
 			m_iTabIndex = 5;
@@ -1347,11 +1370,7 @@ namespace synoVo
 				m_isFirst = false;
 			}
 
-			// Ticks are kept when focus comes back to the tab; the card handler redraws on a new card.
-			if (m != null || m_booksInstSettleList.Count == 0)
-			{
-				drawSettleList();
-			}
+			drawSettleList();
 
 			this.kcAssetsTSI.Focus();
 
@@ -1457,6 +1476,9 @@ namespace synoVo
 
 		private void tpCash_Enter(object sender, EventArgs e)
 		{
+			if (m_iEnterTab == 6) return;
+			m_iEnterTab = 6;
+
 			m_isLoad = true;
 
 			m_iTabIndex = 6;

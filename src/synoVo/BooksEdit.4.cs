@@ -1097,6 +1097,7 @@ namespace synoVo
             MyGlobal.iUserId = user.getUid();
             MyFunc.EZ_setActiveUserName();
 
+            this.m_iEnterTab = -1;
             this.setDefaultFocus();
         }
 
@@ -1147,6 +1148,9 @@ namespace synoVo
         // 자주사용
         private void tpRepeat_Enter(object sender, EventArgs e)
         {
+            if (m_iEnterTab == 7) return;
+            m_iEnterTab = 7;
+
             this.m_iTabIndex = 7;
             this.drawBooksFavList();
         }
@@ -1297,6 +1301,9 @@ namespace synoVo
         // SMS
         private void tpSms_Enter(object sender, EventArgs e)
         {
+            if (m_iEnterTab == 8) return;
+            m_iEnterTab = 8;
+
             this.m_iTabIndex = 8;
             this.drawSmsList();
         }

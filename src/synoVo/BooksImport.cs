@@ -25,13 +25,13 @@ namespace synoVo
             if (MyGlobal.privateFont != null)
             {
                 kpHeader.Common.StateCommon.Content.ShortText.Font =
-                    new Font(MyGlobal.privateFont.Families[0], 10f);
+                    new Font(MyGlobal.privateFont.Families[0].Name, 10f);
             }
 
             if (MyGlobal.privateFont != null)
             {
                 kpHeader.HeaderStyles.HeaderCommon.StateCommon.Content.ShortText.Font =
-                    new Font(MyGlobal.privateFont.Families[0], 14f, FontStyle.Bold);
+                    new Font(MyGlobal.privateFont.Families[0].Name, 14f, FontStyle.Bold);
             }
 
             tlvImport.Font = new Font(MyGlobal.font2Name, (float)MyGlobal.fontSize);

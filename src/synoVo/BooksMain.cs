@@ -133,26 +133,26 @@ namespace synoVo
 
             if (MyGlobal.privateFont != null)
             {
-                kpHeader.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], 10);
+                kpHeader.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, 10);
             }
             if (MyGlobal.privateFont != null)
             {
-                kpHeader.HeaderStyles.HeaderCommon.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], 14, FontStyle.Bold);
+                kpHeader.HeaderStyles.HeaderCommon.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, 14, FontStyle.Bold);
             }
             if (MyGlobal.privateFont != null)
             {
-                kpButton.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], MyGlobal.fontSize); 
+                kpButton.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, MyGlobal.fontSize); 
             }
 
             tlvBooks.Font = new Font(MyGlobal.font2Name, MyGlobal.fontSize);
 
             if (MyGlobal.privateFont != null)
             {
-                lMonthCal.Font = new System.Drawing.Font(MyGlobal.privateFont.Families[0], 12);
+                lMonthCal.Font = new System.Drawing.Font(MyGlobal.privateFont.Families[0].Name, 12);
             }
             if (MyGlobal.privateFont != null)
             {
-                lMonth.Font = new System.Drawing.Font(MyGlobal.privateFont.Families[0], 12);
+                lMonth.Font = new System.Drawing.Font(MyGlobal.privateFont.Families[0].Name, 12);
             }
             krMemo.StateActive.Content.Color1 = Color.FromArgb(128, 128, 128);
 
@@ -380,7 +380,7 @@ namespace synoVo
                 lblWeek[y].Dock = DockStyle.Fill;
                 if (MyGlobal.privateFont != null)
                 {
-                    lblWeek[y].Font = new System.Drawing.Font(MyGlobal.privateFont.Families[0], 8); 
+                    lblWeek[y].Font = new System.Drawing.Font(MyGlobal.privateFont.Families[0].Name, 8); 
                 }
                 lblWeek[y].ForeColor = System.Drawing.Color.FromArgb(77, 83, 87);
                 lblWeek[y].Margin = new System.Windows.Forms.Padding(1, 1, 1, 1);
@@ -454,7 +454,7 @@ namespace synoVo
                 string font = "Arial";
                 if (MyGlobal.privateFont != null)
                 {
-                    IblDay[x].Font = new System.Drawing.Font(MyGlobal.privateFont.Families[0], MyGlobal.fontSize - 1, System.Drawing.FontStyle.Bold);
+                    IblDay[x].Font = new System.Drawing.Font(MyGlobal.privateFont.Families[0].Name, MyGlobal.fontSize - 1, System.Drawing.FontStyle.Bold);
                 }
                 IblDay[x].Margin = new System.Windows.Forms.Padding(0, 0, 0, 0);
                 IblDay[x].Height = 16;

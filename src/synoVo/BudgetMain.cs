@@ -237,30 +237,30 @@ namespace synoVo
 			// take font2Name.
 			if (MyGlobal.privateFont != null)
 			{
-				kpHeader.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], 10f);
+				kpHeader.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, 10f);
 			}
 			if (MyGlobal.privateFont != null)
 			{
-				kpHeader.HeaderStyles.HeaderCommon.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], 14f, FontStyle.Bold);
+				kpHeader.HeaderStyles.HeaderCommon.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, 14f, FontStyle.Bold);
 			}
 			if (MyGlobal.privateFont != null)
 			{
-				kpButton.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], MyGlobal.fontSize);
+				kpButton.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, MyGlobal.fontSize);
 			}
 			tlvBooks.Font = new Font(MyGlobal.font2Name, MyGlobal.fontSize);
 			tlvKind.Font = new Font(MyGlobal.font2Name, MyGlobal.fontSize);
 			tlvKind2.Font = new Font(MyGlobal.font2Name, MyGlobal.fontSize);
 			if (MyGlobal.privateFont != null)
 			{
-				lMonth.Font = new Font(MyGlobal.privateFont.Families[0], 12f);
+				lMonth.Font = new Font(MyGlobal.privateFont.Families[0].Name, 12f);
 			}
 			if (MyGlobal.privateFont != null)
 			{
-				lHeader.Font = new Font(MyGlobal.privateFont.Families[0], 11f);
+				lHeader.Font = new Font(MyGlobal.privateFont.Families[0].Name, 11f);
 			}
 			if (MyGlobal.privateFont != null)
 			{
-				lHeaderDesc.Font = new Font(MyGlobal.privateFont.Families[0], 9f);
+				lHeaderDesc.Font = new Font(MyGlobal.privateFont.Families[0].Name, 9f);
 			}
 		}
 

@@ -31,12 +31,12 @@ namespace synoVo
             // If no private font is loaded, the designer fonts stay in place.
             if (MyGlobal.privateFont != null)
             {
-                kpHeader.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], 10.0f);
-                kpHeader.HeaderStyles.HeaderCommon.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], 14.0f, FontStyle.Bold);
-                kpButton.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], (float)MyGlobal.fontSize);
-                lMonth.Font = new Font(MyGlobal.privateFont.Families[0], 12.0f);
-                lHeader.Font = new Font(MyGlobal.privateFont.Families[0], 11.0f);
-                lHeaderDesc.Font = new Font(MyGlobal.privateFont.Families[0], 9.0f);
+                kpHeader.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, 10.0f);
+                kpHeader.HeaderStyles.HeaderCommon.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, 14.0f, FontStyle.Bold);
+                kpButton.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, (float)MyGlobal.fontSize);
+                lMonth.Font = new Font(MyGlobal.privateFont.Families[0].Name, 12.0f);
+                lHeader.Font = new Font(MyGlobal.privateFont.Families[0].Name, 11.0f);
+                lHeaderDesc.Font = new Font(MyGlobal.privateFont.Families[0].Name, 9.0f);
             }
 
             tlvMain.Font = new Font(MyGlobal.font2Name, (float)MyGlobal.fontSize);

@@ -115,21 +115,21 @@ namespace synoVo
 
             // 폰트 설정
             if (MyGlobal.privateFont != null)
-                kpHeader.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], 10);
+                kpHeader.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, 10);
             if (MyGlobal.privateFont != null)
-                kpHeader.HeaderStyles.HeaderCommon.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], 14, FontStyle.Bold);
+                kpHeader.HeaderStyles.HeaderCommon.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, 14, FontStyle.Bold);
             if (MyGlobal.privateFont != null)
-                kpButton.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], MyGlobal.fontSize);
+                kpButton.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, MyGlobal.fontSize);
             
             tlvBooks.Font = new Font(MyGlobal.font2Name, MyGlobal.fontSize);
             tlvKind.Font = new Font(MyGlobal.font2Name, MyGlobal.fontSize);
             tlvKind2.Font = new Font(MyGlobal.font2Name, MyGlobal.fontSize);
             if (MyGlobal.privateFont != null)
-                lMonth.Font = new Font(MyGlobal.privateFont.Families[0], 12.0f);
+                lMonth.Font = new Font(MyGlobal.privateFont.Families[0].Name, 12.0f);
             if (MyGlobal.privateFont != null)
-                lHeader.Font = new Font(MyGlobal.privateFont.Families[0], 11.0f);
+                lHeader.Font = new Font(MyGlobal.privateFont.Families[0].Name, 11.0f);
             if (MyGlobal.privateFont != null)
-                lHeaderDesc.Font = new Font(MyGlobal.privateFont.Families[0], 9.0f);
+                lHeaderDesc.Font = new Font(MyGlobal.privateFont.Families[0].Name, 9.0f);
         }
 
         

@@ -29,10 +29,10 @@ namespace synoVo
 
             // The private font is optional. Without it, the designer fonts stay.
             if (MyGlobal.privateFont != null)
-                kpButton.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], MyGlobal.fontSize);
+                kpButton.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, MyGlobal.fontSize);
 
             if (MyGlobal.privateFont != null)
-                lHeader.Font = new Font(MyGlobal.privateFont.Families[0], 11);
+                lHeader.Font = new Font(MyGlobal.privateFont.Families[0].Name, 11);
         }
 
         /// <summary>

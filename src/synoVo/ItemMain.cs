@@ -40,11 +40,11 @@ namespace synoVo
 			// The designer fonts stay in place when no private font is loaded.
 			if (MyGlobal.privateFont != null)
 			{
-				kpButton.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], MyGlobal.fontSize);;
+				kpButton.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, MyGlobal.fontSize);;
 			}
 			if (MyGlobal.privateFont != null)
 			{
-				lHeader.Font  = new System.Drawing.Font(MyGlobal.privateFont.Families[0], 11);
+				lHeader.Font  = new System.Drawing.Font(MyGlobal.privateFont.Families[0].Name, 11);
 			}
 			m_iSelItemId = 0;
 			m_iSelItemsId = 0;

@@ -132,7 +132,7 @@ namespace synoVo
             //폰트 설정
             if (MyGlobal.privateFont != null)
             {
-                kpPalette.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], (float)MyGlobal.fontSize);
+                kpPalette.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, (float)MyGlobal.fontSize);
             }
 
 

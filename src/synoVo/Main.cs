@@ -19,7 +19,7 @@ namespace synoVo
             //폰트지정
             if (MyGlobal.privateFont != null)
             {
-                kpButton.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], 11, FontStyle.Bold);
+                kpButton.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, 11, FontStyle.Bold);
             }
 
             // Set before any screen is opened, since the screens reach the main window through it.

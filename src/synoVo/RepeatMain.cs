@@ -27,7 +27,7 @@ namespace synoVo
             if (MyGlobal.privateFont != null)
             {
                 // Without a loaded private font, the designer font stays on the header.
-                lHeader.Font = new Font(MyGlobal.privateFont.Families[0], 11);
+                lHeader.Font = new Font(MyGlobal.privateFont.Families[0].Name, 11);
             }
         }
 

@@ -13,7 +13,7 @@ namespace synoVo
             //사용자 글꼴을 적용한다
             if (MyGlobal.privateFont != null)
             {
-                lHeader.Font = new Font(MyGlobal.privateFont.Families[0], 11);
+                lHeader.Font = new Font(MyGlobal.privateFont.Families[0].Name, 11);
             }
         }
     }

@@ -29,13 +29,13 @@ namespace synoVo
             //폰트지정
             if (MyGlobal.privateFont != null)
             {
-                kpHeader.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], 10);
+                kpHeader.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, 10);
             }
 
             //폰트지정
             if (MyGlobal.privateFont != null)
             {
-                kpHeader.HeaderStyles.HeaderCommon.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], 14, FontStyle.Bold);
+                kpHeader.HeaderStyles.HeaderCommon.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, 14, FontStyle.Bold);
             }
         }
          

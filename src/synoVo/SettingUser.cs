@@ -51,7 +51,7 @@ namespace synoVo
 
             if (MyGlobal.privateFont != null)
             {
-                lHeader.Font = new Font(MyGlobal.privateFont.Families[0], 11);
+                lHeader.Font = new Font(MyGlobal.privateFont.Families[0].Name, 11);
             }
 
             kbAdd.Visible = true;

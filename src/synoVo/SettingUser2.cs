@@ -22,7 +22,7 @@ namespace synoVo
 
             if (MyGlobal.privateFont != null)
             {
-            	lHeader.Font = new Font(MyGlobal.privateFont.Families[0], 11.0f);
+            	lHeader.Font = new Font(MyGlobal.privateFont.Families[0].Name, 11.0f);
             }
         }
 

@@ -118,17 +118,17 @@ namespace synoVo
             // designer fonts stay. The three grids always use font2Name at the user's size.
             if (MyGlobal.privateFont != null)
             {
-                kpHeader.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], 10);
+                kpHeader.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, 10);
             }
 
             if (MyGlobal.privateFont != null)
             {
-                kpHeader.HeaderStyles.HeaderCommon.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], 14, FontStyle.Bold);
+                kpHeader.HeaderStyles.HeaderCommon.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, 14, FontStyle.Bold);
             }
 
             if (MyGlobal.privateFont != null)
             {
-                kpButton.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0], (float)MyGlobal.fontSize);
+                kpButton.Common.StateCommon.Content.ShortText.Font = new Font(MyGlobal.privateFont.Families[0].Name, (float)MyGlobal.fontSize);
             }
 
             tlvBooks.Font = new System.Drawing.Font(MyGlobal.font2Name, (float)MyGlobal.fontSize);
@@ -137,17 +137,17 @@ namespace synoVo
 
             if (MyGlobal.privateFont != null)
             {
-                lMonth.Font = new Font(MyGlobal.privateFont.Families[0], 12);
+                lMonth.Font = new Font(MyGlobal.privateFont.Families[0].Name, 12);
             }
 
             if (MyGlobal.privateFont != null)
             {
-                lHeader.Font = new Font(MyGlobal.privateFont.Families[0], 11);
+                lHeader.Font = new Font(MyGlobal.privateFont.Families[0].Name, 11);
             }
 
             if (MyGlobal.privateFont != null)
             {
-                lHeaderDesc.Font = new Font(MyGlobal.privateFont.Families[0], 9);
+                lHeaderDesc.Font = new Font(MyGlobal.privateFont.Families[0].Name, 9);
             }
         }
 
