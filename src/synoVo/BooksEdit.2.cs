@@ -1035,14 +1035,8 @@ namespace synoVo
 				books.setInstallment(Convert.ToInt32(dr["installment"]));
 				books.setIorder(Convert.ToInt64(dr["iorder"]));
 				books.setUser2id(Convert.ToInt64(dr["user2id"]));
-				if (Convert.ToInt64(dr["user2id"]) == 1)
-				{
-					books.setUser2("");
-				}
-				else
-				{
-					books.setUser2(MyFunc.EZ_getUser2Name(Convert.ToInt64(dr["user2id"])));
-				}
+				// The tabs select the payer by this name (kcUser2*.SelectedItem), the first user too.
+				books.setUser2(MyFunc.EZ_getUser2Name(Convert.ToInt64(dr["user2id"])));
 				books.setMemo(Convert.ToString(dr["memo"]));
 			}
 			dr.Close();
