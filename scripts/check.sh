@@ -25,7 +25,7 @@ fi
 
 export MONO_IOMAP=all
 out=tests/synoVo.Tests/bin/Debug/net48
-(cd "$out" && mono xunit.console.exe synoVo.Tests.dll -noshadow -xml results.xml)
+(cd "$out" && mono xunit.console.exe synoVo.Tests.dll -noshadow -noappdomain -xml results.xml)
 rc=$?
 python3 - "$out/results.xml" "$rc" <<'PY'
 import sys, xml.etree.ElementTree as ET
