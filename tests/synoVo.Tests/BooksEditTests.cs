@@ -51,8 +51,7 @@ public class BooksEditTests
     /// <summary>A new entry on the expense tab, with the main window and books screen it redraws after saving.</summary>
     static BooksEdit NewExpense(string name, string amount)
     {
-        // The font CheckEnv loads at the start; the main window's buttons use it.
-        if (MyGlobal.privateFont.Families.Length == 0) MyGlobal.privateFont.AddFontFile("/usr/share/fonts/truetype/nanum/NanumGothic.ttf");
+        MyGlobal.privateFont = null;    // no font file loaded: the forms keep their designer fonts
         new Main();
         MyGlobal.iCalYear = DateTime.Today.Year;
         MyGlobal.iCalMonth = DateTime.Today.Month;
