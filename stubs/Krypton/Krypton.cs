@@ -461,8 +461,11 @@ namespace ComponentFactory.Krypton.Toolkit
         void ISkinned.ApplySkin() { if (skin != null) Input.Apply(skin, StateActive); }
     }
 
-    public class KryptonComboBox : ComboBox, ISkinned
+    // The designer code brackets its set-up with ISupportInitialize; drawing waits until EndInit.
+    public class KryptonComboBox : ComboBox, ISkinned, ISupportInitialize
     {
+        public void BeginInit() { BeginUpdate(); }
+        public void EndInit() { EndUpdate(); }
         readonly Skin skin;
         public KryptonComboBox() { StateActive = new PaletteComboBoxStates(((ISkinned)this).ApplySkin); skin = new Skin(this, () => StateActive.ComboBox.Border); }
         public PaletteComboBoxStates StateActive { get; private set; }
@@ -553,7 +556,8 @@ namespace ComponentFactory.Krypton.Toolkit
             foreach (ButtonSpecAny s in ButtonSpecs)
             {
                 ButtonSpecAny spec = s;
-                Button b = new Button { FlatStyle = FlatStyle.Flat, Tag = spec, TabStop = false, TextImageRelation = TextImageRelation.ImageBeforeText, UseVisualStyleBackColor = false };
+                Button b = new Button { FlatStyle = FlatStyle.Flat, Tag = spec, TabStop = false, RightToLeft = RightToLeft.No,
+                    TextImageRelation = TextImageRelation.ImageBeforeText, UseVisualStyleBackColor = false };
                 b.Click += delegate { spec.PerformClick(); };
                 Controls.Add(b);
             }
