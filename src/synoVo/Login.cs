@@ -756,7 +756,7 @@ namespace synoVo
             if (kbMember.Text.Equals("계정 만들기"))
             {
                 keEmail.Focus();
-                MessageBox.Show("계정 만들기는 아이폰/아이패드용 머니북앱에서만 하실 수 있습니다.\n머니북앱의 설정 메뉴를 눌러 계정 만들기를 하시면 됩니다.\n\n[참고] 아이디와 비밀번호는 머니북앱에서 만들기하신 계정을 입력하시면 됩니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                new Member().ShowDialog();
 
                 return;
             }
