@@ -28,6 +28,8 @@ namespace synoVo
 
         private void Main_Load(object sender, EventArgs e)
         {
+            // Books the fixed, repeat and card entries that fell due since the last start.
+            MyFunc.autoProcess();
             drawTitle();
             displayAD();
         }
