@@ -1296,7 +1296,8 @@ namespace synoVo
             List<TreeListColumn> cols = getExportColumns();
             foreach (TreeListColumn col in cols)
             {
-                m_printList.Columns.Add(getExportHeader(col), col.Width);
+                // The date column is only a sliver while the calendar is shown; the print has no day groups.
+                m_printList.Columns.Add(getExportHeader(col), col == colIlja ? 80 : col.Width);
             }
             for (int i = 0; i < tlvBooks.Rows.Count; i++)
             {
