@@ -4,8 +4,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
@@ -161,6 +163,47 @@ public sealed class CloudTests : IDisposable
 
         Environment.SetEnvironmentVariable("SYNOVO_SERVER", "http://127.0.0.1:1");
         Assert.False(MyFunc.makeCloudDir(cloudID));
+    }
+
+    private static object Field(object o, string name)
+    {
+        return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+    }
+
+    /// <summary>The start as a user runs it: the font check, sign-in through Login's own check, then each menu of the main window.</summary>
+    [Fact]
+    public void LoginSignsInAndTheMainMenuShowsEachScreen()
+    {
+        string cloudID = SignUp("park@example.com", "pass789");
+        using (TestDb db = new TestDb())
+        {
+            File.WriteAllText(db.Folder + "/synoVoUpdate.exe", "");
+            File.Copy("/usr/share/fonts/truetype/nanum/NanumGothic.ttf", db.Folder + "/NanumGothic.ttf");
+            MyGlobal.isCheckEnv = false;
+            new synoVo.CheckEnv();
+            Assert.True(MyGlobal.isCheckEnv);
+            MyFunc.setRegistry("synoVo", "autoLogin", "0");
+            MyGlobal.privateFont = null;
+            synoVo.Login login = new synoVo.Login();
+            ((Control)Field(login, "keEmail")).Text = "park@example.com";
+            ((Control)Field(login, "kePasswd")).Text = "pass789";
+            Assert.True((bool)typeof(synoVo.Login).GetMethod("loginCheck", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(login, null));
+            Assert.True(MyGlobal.isLogin);
+            Assert.True(MyGlobal.isAD);
+            Assert.Equal(cloudID, MyGlobal.syncid);
+
+            synoVo.Main main = new synoVo.Main();
+            Panel right = (Panel)Field(main, "panelRight");
+            MethodInfo clickMenu = typeof(synoVo.Main).GetMethod("clickMenu", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            for (int i = 1; i <= 5; i++)
+            {
+                clickMenu.Invoke(main, new object[] { i });
+                Assert.Equal(i, main.m_iMenu);
+                Assert.Equal("PanelMain", right.Controls[0].Name, ignoreCase: true);
+            }
+            Assert.NotNull(MyGlobal.booksMain);
+            Assert.NotNull(MyGlobal.cardMain);
+        }
     }
 
     [Fact]
