@@ -639,7 +639,10 @@ public static partial class MySms
                 }
             }
 
-            MyGlobal.amount_SMS = System.Convert.ToDouble(xamountstring);
+            if (xamountstring.Equals("") == MySms.FALSE)
+            {
+                MyGlobal.amount_SMS = System.Convert.ToDouble(xamountstring);
+            }
 
             //할부
             checknumeric = MySms.FALSE;

@@ -301,6 +301,7 @@ namespace synoVo
 			MyGlobal.main.panelRight.Controls.Clear();
 			Panel panel = settleMain.Controls["PanelMain"] as Panel;
 			MyGlobal.main.panelRight.Controls.Add(panel);
+			panel.SelectNextControl(null, true, true, true, false);
 		}
 
 		private void kbHeaderBudget_Click(object sender, EventArgs e)
@@ -2081,7 +2082,6 @@ namespace synoVo
 			// 
 			// kcbKind2
 			// 
-			this.kcbKind2.Checked = true;
 			this.kcbKind2.Location = new System.Drawing.Point(95, 9);
 			this.kcbKind2.Name = "kcbKind2";
 			this.kcbKind2.Palette = this.kpButton;
@@ -2131,7 +2131,6 @@ namespace synoVo
 			// 
 			this.kcsKind.CheckButtons.Add(this.kcbKind2);
 			this.kcsKind.CheckButtons.Add(this.kcbKind3);
-			this.kcsKind.CheckedButton = this.kcbKind2;
 			this.kcsKind.CheckedButtonChanged += new System.EventHandler(this.kcsKind_CheckedButtonChanged);
 			// 
 			// ilCard

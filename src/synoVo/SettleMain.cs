@@ -2407,6 +2407,7 @@ namespace synoVo
             var panel = f.Controls["PanelMain"] as Panel;
             MyGlobal.main.panelRight.Controls.Add(panel);
             MyGlobal.budgetMain = f;
+            panel.SelectNextControl(null, true, true, true, false);
         }
 
         private void panelPrev_MouseHover(object sender, EventArgs e)
