@@ -121,6 +121,7 @@ public class SettleBudgetSmsTests
             Assert.Equal(string.Format("{0},202405,E,주거비,300000;", MyGlobal.iUserId), Rows("select userid,ym,fgkind,item,amount from mbpBudget"));
             Assert.Equal(MyFunc.formatMoneyM(300000), ((Control)Get(MyGlobal.budgetMain, "ktbKindBudget")).Text);
 
+            ((Control)Get(edit, "labelE")).Text = "주거비";     // the redraw selected the first item again
             Assert.True((bool)Call(edit, "saveData", "E", 0.0));
             Assert.Equal("", Rows("select * from mbpBudget"));
             Assert.Equal(string.Format("{0:000}1;{0:000}3;", table), Rows("select substr(lname,-4) from mbpLog where lname like '%." + table.ToString("000") + "_' order by rowid"));
