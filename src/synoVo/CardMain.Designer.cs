@@ -97,6 +97,7 @@ namespace synoVo
             this.panelMain.Size = new System.Drawing.Size(1000, 462);
             this.panelMain.TabIndex = 0;
             this.panelMain.Enter += new System.EventHandler(this.panelMain_Enter);
+            this.panelMain.ParentChanged += new System.EventHandler(this.panelMain_ParentChanged);
             // 
             // panelRight
             // 

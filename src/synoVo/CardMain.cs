@@ -81,11 +81,24 @@ namespace synoVo
             drawKindList();
         }
 
+        /// <summary>
+        /// CardStats.kbHeaderList_Click moves this panel into the main window without moving focus
+        /// into it, so panelMain_Enter may not come; the buttons are restored here as well.
+        /// </summary>
+        private void panelMain_ParentChanged(object sender, EventArgs e)
+        {
+            if (panelMain.Parent == null || panelMain.Parent == this) return;
+            MyFunc.Delay(100, delegate (System.Object o, System.EventArgs a)
+            {
+                mainEnterFunc();
+            });
+        }
+
         private void panelMain_Enter(object sender, EventArgs e)
         {
             MyFunc.Delay(100, delegate (System.Object o, System.EventArgs a)
             {
-                cardMainRedraw();
+                mainEnterFunc();
             });
         }
 
@@ -150,7 +163,6 @@ namespace synoVo
 
             tlvKind.DataSource = null;
             tlvKind.Rows.Clear();
-            panelRight.Visible = false;
             m_iKindIndex = -1;
 
             // The previously selected card is found again by uid; otherwise the first one is taken.
@@ -185,7 +197,10 @@ namespace synoVo
             groupByColumns.Add(colkindGroup);
             tlvKind.GroupByColumns(groupByColumns);
 
+            // The right side is hidden only when there is no card, so that focus does not leave the
+            // panel (which would enter it again and redraw).
             if (m_iKindIndex >= 0) drawCardInstList();
+            else panelRight.Visible = false;
             tlvKind.Focus();
         }
 
