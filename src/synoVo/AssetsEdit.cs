@@ -858,6 +858,8 @@ namespace synoVo
             else                            // 자산추가
             {
                 long uid = MyFunc.getUid();
+                // saveBooksData books the opening balance against this asset.
+                m_iAssetsId = uid;
                 long orderid = MyFunc.getOrderid();
 
                 // 자산 테이블저장

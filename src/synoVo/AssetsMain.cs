@@ -599,6 +599,8 @@ namespace synoVo
             Panel pl = frm.Controls["PanelMain"] as Panel;
             MyGlobal.main.panelRight.Controls.Add(pl);
             MyGlobal.assetsStats = frm;
+            // AssetsStats fills itself when focus enters its panel, as Main.clickMenu starts the screens.
+            pl.SelectNextControl(null, true, true, true, false);
         }
         private void kcsPeriod_CheckedButtonChanged(object sender, EventArgs e)
         {

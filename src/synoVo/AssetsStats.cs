@@ -303,6 +303,8 @@ namespace synoVo
             Panel pMain = assetsMain.Controls["PanelMain"] as Panel;
             MyGlobal.main.panelRight.Controls.Add(pMain);
             MyGlobal.assetsMain = assetsMain;
+            // AssetsMain fills itself when focus enters its panel, as Main.clickMenu starts the screens.
+            pMain.SelectNextControl(null, true, true, true, false);
         }
 
         private void kbHeaderStats_Click(object sender, EventArgs e)
