@@ -75,6 +75,7 @@ namespace synoVo
             panelRight.Name = "panelRight";
             panelRight.Size = new System.Drawing.Size(898, 552);
             panelRight.TabIndex = 17;
+            panelRight.Enter += new System.EventHandler(panelRight_Enter);
             // 
             // tlvBooks
             // 

@@ -301,6 +301,15 @@ namespace synoVo
         }
 
         /// <summary>
+        /// The list is read when focus first enters the page (Mono raises Enter again on every move
+        /// inside it).
+        /// </summary>
+        private void panelRight_Enter(object sender, EventArgs e)
+        {
+            if (m_isInit) drawMainList();
+        }
+
+        /// <summary>
         /// Switching the kind re-reads the database rather than filtering the list already in
         /// memory.
         /// </summary>

@@ -78,6 +78,7 @@ namespace synoVo
 			this.panelRight.Name = "panelRight";
 			this.panelRight.Size = new System.Drawing.Size(906, 517);
 			this.panelRight.TabIndex = 19;
+			this.panelRight.Enter += new System.EventHandler(this.panelRight_Enter);
 			// 
 			// tlvItems
 			// 

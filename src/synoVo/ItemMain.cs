@@ -211,6 +211,12 @@ namespace synoVo
 			m_isLoad = false;
 		}
 
+		// The lists are read when focus first enters the page (Mono raises Enter again on every move
+		// inside it).
+		void panelRight_Enter(object sender, EventArgs e)
+		{
+			if (m_itemList == null) drawItemList();
+		}
 		// 종류
 		void kcsKind_CheckedButtonChanged(object sender, EventArgs e)
 		{

@@ -384,10 +384,13 @@ namespace synoVo
         /// <summary>
         /// Entering the tab clears any remembered selection, so the first rows get selected. It
         /// also leaves reorder mode by hiding the arrow buttons and restoring the button captions,
-        /// then reloads from the database.
+        /// then reloads from the database. Mono raises the page's Enter again whenever focus moves
+        /// between its controls (an arrow click would end reorder mode), so only the first Enter,
+        /// before the list is read, does this.
         /// </summary>
         private void tpIncome_Enter(object sender, EventArgs e)
         {
+            if (m_itemList != null) return;
             m_iSelItemId = 0;
             m_iSelItemsId = 0;
             this.kbUpI.Visible = false;
@@ -402,6 +405,7 @@ namespace synoVo
         }
         private void tpExpense_Enter(object sender, EventArgs e)
         {
+            if (m_itemList != null) return;
             m_iSelItemId = 0;
             m_iSelItemsId = 0;
             this.kbUpE.Visible = false;
@@ -416,6 +420,7 @@ namespace synoVo
         }
         private void tpSaving_Enter(object sender, EventArgs e)
         {
+            if (m_itemList != null) return;
             m_iSelItemId = 0;
             m_iSelItemsId = 0;
             this.kbUpS.Visible = false;

@@ -305,11 +305,12 @@ namespace synoVo
         }
 
         /// <summary>
-        /// The list is re-read from the database every time focus enters the panel.
+        /// The list is read when focus first enters the panel; Mono raises Enter again on every move
+        /// inside it, which would reselect the first row.
         /// </summary>
         private void panelRight_Enter(object sender, EventArgs e)
         {
-            drawMainList();
+            if (m_isInit) drawMainList();
         }
 
         /// <summary>

@@ -115,6 +115,9 @@ namespace synoVo
         /// </summary>
         private void panelMain_Enter(object sender, EventArgs e)
         {
+            // Mono raises Enter on this panel again whenever focus moves between the menu and a page
+            // inside it; the screen is built only on the first Enter, as on Windows.
+            if (m_iSelIndex >= 0) return;
             drawKindList();
             tlvKind.Rows[MyGlobal.iSettingMenu].IsSelected = true;
             clickMenu(MyGlobal.iSettingMenu);
@@ -262,6 +265,9 @@ namespace synoVo
             {
                 m_iSelIndex = iSelIndex;
             }
+
+            // The pages fill their lists when focus enters them, as Main.clickMenu starts the screens.
+            if (panelRight.Controls.Count > 0) panelRight.Controls[0].SelectNextControl(null, true, true, true, false);
 
             // Saved globally so that panelMain_Enter can reselect the same row next time.
             MyGlobal.iSettingMenu = m_iSelIndex;

@@ -133,12 +133,12 @@ namespace synoVo
         }
 
         /// <summary>
-        /// Redraws each time focus enters the panel, so books added or edited in the dialogs show
-        /// up.
+        /// Draws when focus first enters the panel; Mono raises Enter again on every move inside it,
+        /// which would reselect the active book. The dialogs redraw the list themselves.
         /// </summary>
         private void panelRight_Enter(object sender, EventArgs e)
         {
-            drawMainList();
+            if (tlvMain.Rows.Count == 0) drawMainList();
         }
 
         private void kbSel_Click(object sender, EventArgs e)

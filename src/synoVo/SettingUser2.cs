@@ -87,8 +87,9 @@ namespace synoVo
 
         private void panelRight_Enter(object sender, EventArgs e)
         {
-            // Redrawn on every entry so changes made in the edit dialogs show up.
-            drawMainList();
+            // Drawn when focus first enters; Mono raises Enter again on every move inside the panel,
+            // which would reselect the active user. The edit dialogs redraw the list themselves.
+            if (tlvMain.Rows.Count == 0) drawMainList();
         }
 
         private void kbSel_Click(object sender, EventArgs e)

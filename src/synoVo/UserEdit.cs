@@ -619,10 +619,9 @@ namespace synoVo
                     }
 
                     SQLiteCommand command11 = MyGlobal.db.CreateCommand();
-                    // Subcategories always come from the userid 0 template matched to the source
-                    // category's id. For a source book other than 0, its own category ids are
-                    // looked up against template subcategories.
-                    command11.CommandText = "select * from mbpItems where userid=0 and item_id=@item_id"; command11.Parameters.AddWithValue("@item_id", Convert.ToInt64(reader8["id"]));
+                    // Subcategories come from the same source as the categories (the template rows
+                    // for m_iKindId 0, else the chosen book's), matched to the source category's id.
+                    command11.CommandText = "select * from mbpItems where userid=@userid and item_id=@item_id"; command11.Parameters.AddWithValue("@userid", m_iKindId); command11.Parameters.AddWithValue("@item_id", Convert.ToInt64(reader8["id"]));
                     SQLiteDataReader reader9 = command11.ExecuteReader();
                     while (reader9.Read())
                     {
