@@ -38,6 +38,8 @@ namespace synoVo
         {
             // Opened once the window is visible, so focus can move into the books panel.
             clickMenu(1);
+            // The settings screen's sync button is hidden, so the book is synced with the cloud here, silently.
+            dataSync(1);
         }
 
         public void drawTitle()
