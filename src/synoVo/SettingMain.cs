@@ -161,11 +161,11 @@ namespace synoVo
             {
                 m_iSelIndex = iSelIndex;
 
-                SettingCloud SettingCloud = new SettingCloud();
-                SettingCloud.TopLevel = false;
+                SettingCloud settingCloud = new SettingCloud();
+                settingCloud.TopLevel = false;
 
                 panelRight.Controls.Clear();
-                Panel p1 = SettingCloud.Controls["PanelRight"] as Panel;
+                Panel p1 = settingCloud.Controls["PanelRight"] as Panel;
 
                 panelRight.Controls.Add(p1);
 
@@ -178,7 +178,7 @@ namespace synoVo
                 // Encoding.Default is the system ANSI code page. The header marks the bytes as
                 // form fields in a POST body.
                 byte[] data = System.Text.Encoding.Default.GetBytes(postData);
-                SettingCloud.wbCloud.Navigate(url, null, data, "Content-Type: application/x-www-form-urlencoded");
+                settingCloud.wbCloud.Navigate(url, null, data, "Content-Type: application/x-www-form-urlencoded");
             }
             else if (iSelIndex == 4)
             {
