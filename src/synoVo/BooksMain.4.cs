@@ -1296,8 +1296,8 @@ namespace synoVo
             List<TreeListColumn> cols = getExportColumns();
             foreach (TreeListColumn col in cols)
             {
-                // The date column is only a sliver while the calendar is shown; the print has no day groups.
-                m_printList.Columns.Add(getExportHeader(col), col == colIlja ? 80 : col.Width);
+                // The date column is only a sliver while the calendar is shown; the print gives it the width it has with the calendar hidden.
+                m_printList.Columns.Add(getExportHeader(col), col == colIlja ? 120 : col.Width);
             }
             for (int i = 0; i < tlvBooks.Rows.Count; i++)
             {
