@@ -116,7 +116,7 @@ namespace synoVo
             // 
             this.label2.Location = new System.Drawing.Point(15, 126);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(90, 12);
+            this.label2.Size = new System.Drawing.Size(90, 16);
             this.label2.TabIndex = 51;
             this.label2.Text = "비밀번호 확인";
             this.label2.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -133,7 +133,7 @@ namespace synoVo
             // 
             this.label1.Location = new System.Drawing.Point(15, 102);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(90, 12);
+            this.label1.Size = new System.Drawing.Size(90, 16);
             this.label1.TabIndex = 49;
             this.label1.Text = "비밀번호";
             this.label1.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -142,7 +142,7 @@ namespace synoVo
             // 
             this.label3.Location = new System.Drawing.Point(15, 78);
             this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(90, 12);
+            this.label3.Size = new System.Drawing.Size(90, 16);
             this.label3.TabIndex = 48;
             this.label3.Text = "이메일";
             this.label3.TextAlign = System.Drawing.ContentAlignment.TopRight;
