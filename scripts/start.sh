@@ -6,9 +6,8 @@ cd "$(dirname "$0")/.."
 ROOT=$(pwd)
 PORT=${SYNOVO_PORT:-8765}
 
-# xdg-utils: Mono opens the code's web links (Process.Start(url)) through xdg-open.
-if ! command -v mono >/dev/null || ! command -v Xvfb >/dev/null || ! command -v xdg-open >/dev/null; then
-    apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete xvfb xauth fonts-nanum xdg-utils >/dev/null || exit 1
+if ! command -v mono >/dev/null || ! command -v Xvfb >/dev/null; then
+    apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete xvfb xauth fonts-nanum >/dev/null || exit 1
 fi
 [ -f src/bin/Debug/net48/synoVo.exe ] || dotnet build src/synoVo.csproj -nologo -v q || exit 1
 [ -f stubs/Servers/bin/Debug/net48/synoVoServers.exe ] || dotnet build stubs/Servers/synoVoServers.csproj -nologo -v q || exit 1
