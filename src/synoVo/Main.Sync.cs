@@ -112,6 +112,8 @@ namespace synoVo
 
             MyGlobal.isSyncData = MySync.m_iBooksSync + MySync.m_iAssetsSync + MySync.m_iItemSync + MySync.m_iItemsSync + MySync.m_iUserSync + MySync.m_iUser2Sync > 0;
             if (MyGlobal.isSyncData && MyGlobal.booksMain != null) MyGlobal.booksMain.booksMainRedraw();
+            // SMS rows arrive through the sync too; the books screen's SMS button shows their count.
+            if (MyGlobal.booksMain != null) MyGlobal.booksMain.readSmsInfo();
 
             if (iMode == 0)
             {
