@@ -16,7 +16,7 @@ namespace synoVo
         private void InitializeComponent()
         {
             this.panelRight = new System.Windows.Forms.Panel();
-            this.wbCloud = new CloudBrowser();
+            this.wbCloud = new System.Windows.Forms.WebBrowser();
             this.panelRight.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -53,6 +53,6 @@ namespace synoVo
         }
 
         private System.Windows.Forms.Panel panelRight;
-        public CloudBrowser wbCloud;
+        public System.Windows.Forms.WebBrowser wbCloud;
     }
 }
