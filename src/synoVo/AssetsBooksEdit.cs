@@ -109,6 +109,10 @@ namespace synoVo
 
         private void tpInfo_Enter(object sender, EventArgs e)
         {
+            // Mono raises Enter again whenever focus moves between the page's boxes: the entry is
+            // read only on the first Enter, so what was typed stays.
+            if (this.m_iAssetsId != 0) return;
+
             // Saves the normal border colour once, so each Leave handler can restore what Enter
             // replaced with black.
             this.m_tempColor = this.keAmount.StateActive.Border.Color1;

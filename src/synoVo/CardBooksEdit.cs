@@ -110,6 +110,9 @@ namespace synoVo
 
         private void tpInfo_Enter(object sender, EventArgs e)
         {
+            // Mono raises Enter again whenever focus moves between the page's boxes: the row is read
+            // only on the first Enter, so what was typed stays.
+            if (m_iBooksid != 0) return;
             //
             m_tempColor = keAmount.StateActive.Border.Color1;
             //
