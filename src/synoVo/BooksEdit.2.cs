@@ -164,6 +164,8 @@ namespace synoVo
 			else
 			{
 				kdIljaSet(new DateTime(MyGlobal.iSelYear, MyGlobal.iSelMonth, MyGlobal.iSelDay));
+				// A new entry starts with the payer chosen in 설정 (사용자선택).
+				m_iUser2Id = MyGlobal.iUser2Id;
 			}
 
 			// 가계부(사용자)

@@ -206,8 +206,9 @@ namespace synoVo
             else if (iSelIndex == 6)  //로그인 설정
             {
                 // The stored menu becomes 0 rather than 6, so the next time the screen is entered
-                // it opens the fixed-amount page instead of the login dialog again. ShowDialog
-                // blocks until the login form closes.
+                // it opens the fixed-amount page instead of the login dialog again; the pane is
+                // left empty, so choosing the fixed-amount page next builds it. ShowDialog blocks
+                // until the login form closes.
                 m_iSelIndex = 0;
                 panelRight.Controls.Clear();
 
@@ -222,9 +223,10 @@ namespace synoVo
                 if (iSelIndex == 0)  //월고정금액관리
                 {
                     // Choosing the page that is already showing does nothing, so the list is not
-                    // rebuilt. Pages 2 to 5 do not have this check and are recreated on every
-                    // click.
-                    if (m_iSelIndex == 0) return;
+                    // rebuilt; after the login dialog the index is 0 with an empty pane, and the
+                    // page is built. Pages 2 to 5 do not have this check and are recreated on
+                    // every click.
+                    if (m_iSelIndex == 0 && panelRight.Controls.Count > 0) return;
                     m_iSelIndex = iSelIndex;
                     
                     FixedMain FixedMain = new FixedMain();

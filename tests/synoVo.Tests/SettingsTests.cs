@@ -270,12 +270,40 @@ public class SettingsTests
             Text(rename, "keName", "배우자");
             Click(rename, "kbSave_Click");
             Assert.Equal("배우자", MyGlobal.user2name);
-            Exec("insert into mbpBooks (id,userid,ilja,fgkind,name,amount,item,items,assetsoutname,assetsinname,assetsout_id,assetsin_id,installment,memo,fgcard,iorder,user2id)"
-                + " values (1,1,'2024.05.01','E','점심',8000,'','','','',0,0,0,'','N',1,@p0)", id);
+            // A new entry starts with the chosen payer.
+            MyGlobal.iCalYear = DateTime.Today.Year;
+            MyGlobal.iCalMonth = DateTime.Today.Month;
+            MyGlobal.booksMain = new BooksMain();
+            BooksEdit entry = new BooksEdit(1, 0);
+            Click(entry, "tpExpense_Enter");
+            Assert.Equal("배우자", ((Control)Get(entry, "kcUser2E")).Text);
+            Text(entry, "keNameE", "점심");
+            Text(entry, "keAmountE", "8,000");
+            Answer(DialogResult.OK, () => Click(entry, "kbSave_Click"));
+            Assert.Equal(id + ";", Rows("select user2id from mbpBooks"));
             Answer(DialogResult.Yes, () => Click(new User2Edit(2, id), "kbDel_Click"));
             Assert.Equal("주사용자;", Rows("select username from mbpUser2"));
             Assert.Equal("1;1;", Rows("select user2id from mbpBooks") + Rows("select user2 from mbpUserEnv"));
             Assert.Equal("1;1;1;", Logs("mbpUser2", 1) + Logs("mbpUser2", 2) + Logs("mbpUser2", 3));
+        }
+    }
+
+    [Fact]
+    public void FixedPageShowsRightAfterTheLoginSettingsDialog()
+    {
+        using (new TestDb())
+        {
+            File.WriteAllText("synoVoUpdate.exe", "");
+            SettingMain sm = Open();
+            sm.clickMenu(0);
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += delegate { foreach (Form f in Application.OpenForms.OfType<Login>().ToList()) f.Close(); };
+            t.Start();
+            sm.clickMenu(6);
+            t.Dispose();
+            sm.clickMenu(0);
+            Assert.Equal("PanelRight", ((Panel)Get(sm, "panelRight")).Controls[0].Name, true);
+            Assert.Equal(0, MyGlobal.iSettingMenu);
         }
     }
 
