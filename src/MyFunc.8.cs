@@ -1240,6 +1240,9 @@ public static partial class MyFunc
         
         // Runs only after both choices are saved; isDbUse is still set while it runs.
         writeDB();
+        // db2 was opened with db, on a new book's still empty file, and can't read what db wrote
+        // ("file is not a database" in autoProcess); it is opened again on the written file.
+        writeDB2();
         
         MyGlobal.isDbUse = false;
         // searchList is reset on every successful load.

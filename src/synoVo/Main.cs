@@ -28,8 +28,6 @@ namespace synoVo
 
         private void Main_Load(object sender, EventArgs e)
         {
-            // Books the fixed, repeat and card entries that fell due since the last start.
-            MyFunc.autoProcess();
             drawTitle();
             displayAD();
         }
@@ -40,6 +38,11 @@ namespace synoVo
             clickMenu(1);
             // The settings screen's sync button is hidden, so the book is synced with the cloud here, silently.
             dataSync(1);
+            // Signed in and synced (the mbpAuto rows of the account's other PCs are in), the fixed,
+            // repeat and card entries that fell due since the last start are booked.
+            MyGlobal.isAutoData = true;
+            MyFunc.autoProcess();
+            if (MyGlobal.isAutoBooksChange) MyGlobal.booksMain.booksMainRedraw();
         }
 
         public void drawTitle()

@@ -190,4 +190,34 @@ public class BooksMainTests
             Assert.Equal(1, Count("select count(*) from mbpBooksRepeat"));
         }
     }
+
+    /// <summary>Started the day after the last run, the main window books a fixed item due today, and a second start books it no more.</summary>
+    [Fact]
+    public void TheStartBooksAFixedItemDueSinceTheLastRunOnce()
+    {
+        using (new TestDb())
+        {
+            SetMonth();
+            Import(new object[] { Day(1), "내지갑", "주거비", "월세", "월세", 500000.0, "지출", "" });
+            BooksMain books = new BooksMain();
+            MyGlobal.index_booksList = 0;
+            ((ToolStripComboBox)typeof(BooksMain).GetField("menuFixedday", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(books)).SelectedIndex = DateTime.Today.Day - 1;
+            Answer(DialogResult.Yes, () => Invoke(books, "menuFixed0_Click"));
+            SQLiteCommand cmd = MyGlobal.db.CreateCommand();
+            cmd.CommandText = "insert into mbpDate (ilja) values (@p0)";
+            cmd.Parameters.AddWithValue("@p0", MyFunc.getIljaWithDate(DateTime.Today.AddDays(-1)));
+            cmd.ExecuteNonQuery();
+
+            for (int start = 0; start < 2; start++)
+            {
+                Main main = new Main();
+                main.Show();
+                Application.DoEvents();
+                main.Close();
+            }
+
+            Assert.Equal(2, Count("select count(*) from mbpBooks where name='월세'"));
+            Assert.Equal(1, Count("select count(*) from mbpAuto where fgkind='F' and ilja='" + MyFunc.getIljaWithDate(DateTime.Today) + "'"));
+        }
+    }
 }
