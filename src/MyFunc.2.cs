@@ -168,6 +168,16 @@ public static partial class MyFunc
                 int _reqday = m_settleday;
 
                 _reqday++;
+                if (_reqday > EZ_LastDay(_reqyear, _reqmonth))
+                {
+                    _reqday = 1;
+                    _reqmonth++;
+                    if (_reqmonth > 12)
+                    {
+                        _reqyear++;
+                        _reqmonth = 1;
+                    }
+                }
                 // The date then steps forward one day at a time past Saturdays and Sundays,
                 // carrying into the next month and year as needed.
                 while (true)
