@@ -841,6 +841,8 @@ static public partial class MyFunc
                     iorder = getOrderid();
 
                     tr = MyGlobal.db2.BeginTransaction();
+                    try
+                    {
 
                     cmd = MyGlobal.db2.CreateCommand();
                     cmd.CommandText = "insert into mbpBooks (id,userid,ilja,fgkind,name,amount,amountdc,item,items,assetsoutname,assetsinname,assetsout_id,assetsin_id,installment,memo,fgcard,fgauto,iorder,user2id) values (@id,@userid,@ilja,@fgkind,@name,@amount,@amountdc,@item,@items,@assetsoutname,@assetsinname,@assetsout_id,@assetsin_id,@installment,@memo,@fgcard,@fgauto,@iorder,@user2id)";
@@ -1146,6 +1148,17 @@ static public partial class MyFunc
                     // The commit covers the entry, the marker, the legs and every instalment row
                     // with its log.
                     tr.Commit();
+                    }
+                    catch
+                    {
+                        MyGlobal.isDbUse = false;
+                        throw;
+                    }
+                    finally
+                    {
+                        sr3.Close();
+                        tr.Dispose();
+                    }
 
                     i++;
                 }
@@ -1197,6 +1210,9 @@ static public partial class MyFunc
                 reqmonth2h = Convert.ToInt32(ilja1.Substring(5, 2));
                 reqday1h = Convert.ToInt32(m_repeat.ilja.Substring(8, 2));
                 reqday2h = Convert.ToInt32(ilja1.Substring(8, 2));
+
+                if (ilja1.CompareTo(m_repeat.ilja) < 0)
+                    continue;
 
                 if (m_repeat.irepeat == 1) // 날짜마다
                 {
