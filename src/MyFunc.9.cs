@@ -334,8 +334,8 @@ public static partial class MyFunc
                 }
             }
 
-            // Each date found in mbpRest with etc=0 pushes the due date one more day forward. The
-            // weekday loop above is not run again after this step.
+            // Each date found in mbpRest with etc=0 pushes the due date one more day forward. A
+            // weekend day reached in this step is skipped as well.
             while (true)
             {
                 temp_lastday = String.Format("{0:0000}.{1:00}.{2:00}", iYear, iMonth, iDay);
@@ -343,7 +343,8 @@ public static partial class MyFunc
                 cmdSQL.CommandText = "select * from mbpRest where ilja=@ilja and etc=0";
                 cmdSQL.Parameters.AddWithValue("@ilja", temp_lastday);
                 SQLiteDataReader rs = cmdSQL.ExecuteReader();
-                if (rs.Read())
+                DateTime stRest = getDateWithYMD(iYear, iMonth, iDay);
+                if ((stRest.DayOfWeek == DayOfWeek.Sunday) || (stRest.DayOfWeek == DayOfWeek.Saturday) || rs.Read())
                 {
                     rs.Close();
 
