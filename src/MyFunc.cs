@@ -661,7 +661,12 @@ public static partial class MyFunc
                 if (ii == -1 && sumlen == 1) ii = i;
 
                 if (sumlen == 2)
-                    keAmount.Text = keAmount.Text.Substring(0, len - 1);
+                {
+                    keAmount.Text = keAmount.Text.Remove(i, 1);
+                    len = keAmount.Text.Length;
+                    sumlen--;
+                    i--;
+                }
             }
 
             if (ii == -1 && len >= 11)
