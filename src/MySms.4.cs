@@ -123,6 +123,7 @@ public static partial class MySms
                 }
                 else if (status == 1) {
                     if (i == 1) {
+                        getRateUSD(MyGlobal.ilja_SMS);
                         MyGlobal.amount_SMS = Convert.ToDouble(word.Replace(@"USD", @"").Replace(",", @"").Replace("/해외승인/", "")) * MyGlobal.amount_USD;
                     }
                     else if (i == 2) {
