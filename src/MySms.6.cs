@@ -907,9 +907,9 @@ public static partial class MySms
 					{
 						MyGlobal.isipgum_SMS = TRUE;
 					}
-					// Both in/out markers are removed before parsing the amount. This word has no
-					// 원 to strip.
-					MyGlobal.amount_SMS = Convert.ToDouble(word.Replace("출금", "").Replace("입금", "").Replace(",", ""));
+					// Both in/out markers and the 원 suffix are removed before parsing the
+					// amount.
+					MyGlobal.amount_SMS = Convert.ToDouble(word.Replace("원", "").Replace("출금", "").Replace("입금", "").Replace(",", ""));
 				}
 				else
 				{
@@ -1009,13 +1009,13 @@ public static partial class MySms
 						MyGlobal.isipgum_SMS = TRUE;
 					}
 					// The amount word carries its direction, and 입금 marks money coming in.
-					MyGlobal.amount_SMS = Convert.ToDouble(word.Replace("출금", "").Replace("입금", "").Replace(",", ""));
+					MyGlobal.amount_SMS = Convert.ToDouble(word.Replace("원", "").Replace("출금", "").Replace("입금", "").Replace(",", ""));
 				}
 				else
 				{
 					if (index == 4)
 					{
-						// The date at index 4 is "MM/DD", and the time follows at index 5.
+						// The date at index 4 is "MM/DD" or "MMDD일", and the time follows at index 5.
 						if (word.Length == 5)
 						{
 							int count;
@@ -1023,7 +1023,7 @@ public static partial class MySms
 							count = 2;
 							int mm = Convert.ToInt32(word.Substring(0, count)); 
 							count = 2;
-							int dd = Convert.ToInt32(word.Substring(3, count));
+							int dd = Convert.ToInt32(word.Substring(word.IndexOf('/') == 2 ? 3 : 2, count));
 							
 							ilja_year = now_year;
 							if ((now_month * 100 + now_day) < (mm * 100 + dd))
