@@ -308,9 +308,9 @@ public static partial class MySms
                 else if (phase == 3)  // 860,288.55원
                 {
                     // Strips 원, any 잔 fragment and commas, so decimals such as 860,288.55원 survive
-                    // and become 860288.55. Because 잔 is removed first, the 잔액 replacement that
-                    // follows can never match.
-                    MyGlobal.amount_SMS = Convert.ToDouble(word.Replace("원", "").Replace("잔", "").Replace("잔액", "").Replace(",", ""));
+                    // and become 860288.55. 잔액 is removed before a lone 잔, so no fragment of it
+                    // is left behind.
+                    MyGlobal.amount_SMS = Convert.ToDouble(word.Replace("원", "").Replace("잔액", "").Replace("잔", "").Replace(",", ""));
                 }
                 else if (phase == 4)  //잔액
                 {
@@ -579,9 +579,8 @@ public static partial class MySms
                     }
                     else
                     {
-                        // The amount is committed only when a non-amount character follows. If
-                        // sms2 ends inside the amount, amount_SMS stays 0 and the digits are
-                        // stored as the name.
+                        // The amount is committed here when a non-amount character follows. If
+                        // sms2 ends inside the amount, it is committed after the scan instead.
                         MyGlobal.amount_SMS = Convert.ToDouble(word2.Replace(",", ""));
                         word2 = String.Format("{0}", word1);
                         part2 = 3;
@@ -592,6 +591,11 @@ public static partial class MySms
                     word2 = String.Format("{0}{1}", word2, word1);
                 }
             } 
+            if (part2 == 2)
+            {
+                MyGlobal.amount_SMS = Convert.ToDouble(word2.Replace(",", ""));
+                word2 = "";
+            }
             MyGlobal.name_SMS = String.Format("{0}", word2);
         }
 
@@ -834,7 +838,7 @@ public static partial class MySms
                 }
                 else if (phase == 2)  // 75,040원입금
                 {
-                    MyGlobal.amount_SMS = Convert.ToDouble(word.Replace("출금", "").Replace("입금", "").Replace(",", ""));
+                    MyGlobal.amount_SMS = Convert.ToDouble(word.Replace("원", "").Replace("출금", "").Replace("입금", "").Replace(",", ""));
                 }
                 else if (phase == 3)  // 5,324,622원
                 {
