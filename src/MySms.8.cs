@@ -641,7 +641,8 @@ public static partial class MySms
 
             if (xamountstring.Equals("") == MySms.FALSE)
             {
-                MyGlobal.amount_SMS = System.Convert.ToDouble(xamountstring);
+                Double xamount;
+                if (Double.TryParse(xamountstring, out xamount)) MyGlobal.amount_SMS = xamount;
             }
 
             //할부
