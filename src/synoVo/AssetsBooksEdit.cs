@@ -128,7 +128,7 @@ namespace synoVo
             this.kdIlja.Value = MyFunc.getDateWithILJA(instTemp.ilja);
             this.keName.Text = instTemp.name;
 
-            this.keAmount.Text = MyFunc.formatMoneyM(instTemp.amount);
+            this.keAmount.Text = MyFunc.formatMoneyM(Math.Abs(instTemp.amount));
 
             // Zero counts as plus.
             if (instTemp.amount < 0)
