@@ -717,6 +717,7 @@ namespace synoVo
                 if (isChanged == false)
                 {
                     MyFunc.NSLog("mbpAssets Not Change");
+                    dt.Rollback();
                     bool bRes = true;
                     MyGlobal.isDbUse = false;
                     return bRes;
