@@ -42,10 +42,12 @@ namespace synoVo
         private void kcsKind_CheckedButtonChanged(object sender, EventArgs e)
         {
             MyGlobal.main.displayAD();
-            // Resets the balance month to the calendar month before the kind list is recomputed.
+            // Resets the balance month to the current ledger month before the kind list is recomputed.
             DateTime dt = DateTime.Now;
             iAssetsYear = dt.Year;
             iAssetsMonth = dt.Month;
+            int iSetDay = (MyGlobal.startil_mbpUser == 29) ? MyFunc.EZ_LastDay(dt.Year, dt.Month) : MyGlobal.startil_mbpUser;
+            if (dt.Day < iSetDay) { iAssetsMonth--; if (iAssetsMonth == 0) { iAssetsMonth = 12; iAssetsYear--; } }
             if (kcbKind2.Checked) MyGlobal.iAssetsTab = 1;
             else if (kcbKind3.Checked) MyGlobal.iAssetsTab = 2;
             else if (kcbKind4.Checked) MyGlobal.iAssetsTab = 3;
@@ -236,6 +238,7 @@ namespace synoVo
             // Restores the previously selected asset by uid. If that uid is not in the new list,
             // iFinal stays 0 and the first row is selected. With an empty list, no row is selected
             // and the right panel stays hidden.
+            m_iKindIndex = -1;
             int inmd = 0;
             int iFinal = 0;
             foreach (Assets ast in m_assetsList)
