@@ -335,7 +335,10 @@ namespace synoVo
 
 			// Reset before edit data loads; card entries overwrite it with the stored discount
 			// amount below.
-			this.keAmountdcE.Text = "0";
+			if (m_isFirst == true)
+			{
+				this.keAmountdcE.Text = "0";
+			}
 
 			if (m_iSqlMode == 2)
 			{
