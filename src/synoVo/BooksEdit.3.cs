@@ -402,8 +402,10 @@ namespace synoVo
                 if ( r.Read() )
                 {
                     // Compares every stored column with the form values. When all match, nothing
-                    // is written and the call counts as a success.
-                    if ( User2Id == Convert.ToInt64(r["user2id"]) &&
+                    // is written and the call counts as a success. A card payment (tab 4) always
+                    // counts as changed, since its revolving amount is not stored in this row.
+                    if ( m_iTabIndex != 4 &&
+                         User2Id == Convert.ToInt64(r["user2id"]) &&
                          MyIlja.Equals(r["ilja"]) &&
                          myFgkind.Equals(r["fgkind"]) &&
                          myName.Equals(r["name"]) &&
@@ -471,6 +473,8 @@ namespace synoVo
 
             // Begin transaction
             SQLiteTransaction sqlTrans = MyGlobal.db.BeginTransaction();
+            try
+            {
 
             SQLiteCommand cmdt = MyGlobal.db.CreateCommand();
             cmdt.CommandText = "insert into mbpBooks (id,userid,ilja,fgkind,name,amount,amountdc,item,items,assetsoutname,assetsinname,assetsout_id,assetsin_id,installment,memo,fgcard,fgauto,iorder,user2id) values (@id,@userid,@ilja,@fgkind,@name,@amount,@amountdc,@item,@items,@assetsoutname,@assetsinname,@assetsout_id,@assetsin_id,@installment,@memo,@fgcard,@fgauto,@iorder,@user2id)";
@@ -1043,6 +1047,13 @@ namespace synoVo
             // Runs after the commit so the stored file holds the finished entry.
             MyFunc.writeDB();
             MyGlobal.isDbUse = false;
+            }
+            finally
+            {
+                // Undoes any write that was not committed above.
+                sqlTrans.Dispose();
+                MyGlobal.isDbUse = false;
+            }
 
             // Lets the refreshed screen find the newly saved entry, since an edit also gives it a
             // new id.
