@@ -843,6 +843,8 @@ namespace synoVo
             // 카드대금, 선결제 등록을 막는다.
 
             int n = MyGlobal.index_booksList;
+            if (n == -1)
+                return;
             Books b = (Books)MyGlobal.booksList[n];
 
             if (b.fgkind.Equals("T") == true)
