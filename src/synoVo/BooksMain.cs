@@ -250,7 +250,9 @@ namespace synoVo
             // A day before the start day belongs to the budget month that began in the previous
             // calendar month. With start day 25, Apr 10 maps to March. With start day 1 this never
             // happens.
-            if (iDay < MyGlobal.startil_mbpUser)
+            // With start day 29 the range starts on the month's last day, so that day is the start.
+            int iStartDay = (MyGlobal.startil_mbpUser == 29) ? System.DateTime.DaysInMonth(iYear, iMonth) : MyGlobal.startil_mbpUser;
+            if (iDay < iStartDay)
             {
                 MyGlobal.iCalMonth--;
                 // Going back from January moves to December of the previous year.
