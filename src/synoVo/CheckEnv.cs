@@ -58,7 +58,7 @@ namespace synoVo
             {
                 using (Stream str = wc.OpenRead(new Uri(url)))
                 {
-                    using (Stream stream = new System.IO.FileStream(file, FileMode.Create, FileAccess.Write, FileShare.None))
+                    using (Stream stream = new System.IO.FileStream(file + ".tmp", FileMode.Create, FileAccess.Write, FileShare.None))
                     {
                         int bytesSize = 0;
                         byte[] downBuffer = new byte[8192];
@@ -78,6 +78,9 @@ namespace synoVo
                         }
                         stream.Close();
                     }
+                    if (File.Exists(file))
+                        File.Delete(file);
+                    File.Move(file + ".tmp", file);
                     str.Close();
                 }
             }
