@@ -342,6 +342,9 @@ namespace synoVo
 		void kbItemsAdd_Click(object sender, EventArgs e)
 		{
 			tlvItems.Focus();
+			if (m_itemList == null || m_iSelIndex >= m_itemList.Count) {
+				return;
+			}
 			//대항목
 			Item obj = (Item)m_itemList[m_iSelIndex];
 			MyGlobal.itemCaller = "ItemMain";
