@@ -719,6 +719,7 @@ namespace synoVo
         {
             if (m_isLoad) return;
             this.m_iSelIndex = e.RelatedElement.SelectionIndex;
+            this.m_iSelItemsId = 0;
             this.drawItemsList(true);
         }
         /// <summary>
@@ -765,12 +766,14 @@ namespace synoVo
         {
             if (m_isLoad) return;
             this.m_iSelIndex = e.RelatedElement.SelectionIndex;
+            this.m_iSelItemsId = 0;
             this.drawItemsList(true);
         }
         private void tlvItemS_AfterSelectionChange(object sender, TreeListElementEventArgs e)
         {
             if (m_isLoad) return;
             this.m_iSelIndex = e.RelatedElement.SelectionIndex;
+            this.m_iSelItemsId = 0;
             this.drawItemsList(true);
         }
         /// <summary>
@@ -902,7 +905,7 @@ namespace synoVo
         /// </summary>
         private void tlvItemsI_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)Keys.Return)
+            if (e.KeyChar == (char)Keys.Return && m_itemsList != null && m_itemsList.Count > 0)
             {
                 Item itemP = (Item)m_itemList[m_iSelIndex];
                 Item item = (Item)m_itemsList[m_iSelIndex2];
@@ -929,7 +932,7 @@ namespace synoVo
         }
         private void tlvItemsE_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)Keys.Return)
+            if (e.KeyChar == (char)Keys.Return && m_itemsList != null && m_itemsList.Count > 0)
             {
                 Item itemP = (Item)m_itemList[m_iSelIndex];
                 Item item = (Item)m_itemsList[m_iSelIndex2];
@@ -956,7 +959,7 @@ namespace synoVo
         }
         private void tlvItemsS_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)Keys.Return)
+            if (e.KeyChar == (char)Keys.Return && m_itemsList != null && m_itemsList.Count > 0)
             {
                 Item itemP = (Item)m_itemList[m_iSelIndex];
                 Item item = (Item)m_itemsList[m_iSelIndex2];
