@@ -201,13 +201,21 @@ namespace synoVo
                 {
                     kcAutoLogin.Checked = true;
 
-                    if (loginCheck())
+                    try
                     {
-                        m_isShow = false;
+                        if (loginCheck())
+                        {
+                            m_isShow = false;
+                        }
+                        else
+                        {
+                            m_isShow = true;
+                        }
                     }
-                    else
+                    catch (WebException)
                     {
                         m_isShow = true;
+                        MessageBox.Show("로그인중 오류가 발생했습니다\n잠시 후 다시 시도하시기 바랍니다", "알림", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
                 else
@@ -839,6 +847,12 @@ namespace synoVo
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                File.Delete(Directory.GetCurrentDirectory() + "\\synoVoUpdate.exe");
+                MessageBox.Show("머니북 가계부 업데이트 프로그램 다운로드에 실패했습니다\n잠시 후 다시 시도하시기 바랍니다", "알림", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             downSuccess();
         }
     }
