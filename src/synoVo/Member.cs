@@ -125,16 +125,25 @@ namespace synoVo
             // Taken from the encoded byte array, so it matches the bytes written below.
             request.ContentLength = byteArray.Length;
 
-            // The body must be written and closed before GetResponse is called.
-            System.IO.Stream dataStream = request.GetRequestStream();
-            dataStream.Write(byteArray, 0, byteArray.Length);
-            dataStream.Close();
+            int result;
+            try
+            {
+                // The body must be written and closed before GetResponse is called.
+                System.IO.Stream dataStream = request.GetRequestStream();
+                dataStream.Write(byteArray, 0, byteArray.Length);
+                dataStream.Close();
 
-            // Error statuses raise WebException here, so the branches below see only the codes
-            // returned without one.
-            System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)request.GetResponse();
-            int result = (int)response.StatusCode;
-            response.Close();
+                // Error statuses raise WebException here, so the branches below see only the codes
+                // returned without one.
+                System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)request.GetResponse();
+                result = (int)response.StatusCode;
+                response.Close();
+            }
+            catch (System.Net.WebException)
+            {
+                // An unreachable server or an error status gets the retry message below.
+                result = 0;
+            }
 
             // The outcome is carried in the status code: 201 created, 202 e-mail already
             // registered, 204 e-mail of a deleted account; 203 and any other code get the same
