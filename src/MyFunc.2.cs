@@ -200,8 +200,8 @@ public static partial class MyFunc
 
                 SQLiteDataReader rdsc;
                 // Each candidate date is looked up in mbpRest with etc=0, and the date moves on
-                // one day for as long as a row is found. The loop ends on the first date that has
-                // no such row.
+                // one day for as long as a row is found or the day is a Saturday or Sunday. The
+                // loop ends on the first weekday that has no such row.
                 while (true)
                 {
                     sReqIlja2h = String.Format("{0:0000}.{1:00}.{2:00}", _reqyear, _reqmonth, _reqday);
@@ -211,7 +211,8 @@ public static partial class MyFunc
                     cmdc.Parameters.AddWithValue("@ilja", sReqIlja2h);
 
                     rdsc = cmdc.ExecuteReader();
-                    if (!rdsc.Read()) break;
+                    DayOfWeek dw = new DateTime(_reqyear, _reqmonth, _reqday).DayOfWeek;
+                    if (!rdsc.Read() && dw != DayOfWeek.Sunday && dw != DayOfWeek.Saturday) break;
                     rdsc.Close();
 
                     _reqday++;

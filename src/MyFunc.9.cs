@@ -395,8 +395,8 @@ public static partial class MyFunc
                 }
             }
 
-            // Each holiday row moves the date one day earlier, with the same rollback across month
-            // and year.
+            // Each holiday row, and a weekend day reached in this step, moves the date one day
+            // earlier, with the same rollback across month and year.
             while (true)
             {
                 temp_lastday = String.Format("{0:0000}.{1:00}.{2:00}", iYear, iMonth, iDay);
@@ -404,7 +404,8 @@ public static partial class MyFunc
                 cmdSQL.CommandText = "select * from mbpRest where ilja=@ilja and etc=0";
                 cmdSQL.Parameters.AddWithValue("@ilja", temp_lastday);
                 SQLiteDataReader rs = cmdSQL.ExecuteReader();
-                if (rs.Read())
+                DateTime stRest = getDateWithYMD(iYear, iMonth, iDay);
+                if ((stRest.DayOfWeek == DayOfWeek.Sunday) || (stRest.DayOfWeek == DayOfWeek.Saturday) || rs.Read())
                 {
                     rs.Close();
                     iDay--;
