@@ -203,6 +203,15 @@ public class BooksMainTests
             MyGlobal.index_booksList = 0;
             ((ToolStripComboBox)typeof(BooksMain).GetField("menuFixedday", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(books)).SelectedIndex = DateTime.Today.Day - 1;
             Answer(DialogResult.Yes, () => Invoke(books, "menuFixed0_Click"));
+            // a daily repeat that starts tomorrow books nothing yet
+            DateTime tomorrow = DateTime.Today.AddDays(1);
+            MyGlobal.iCalYear = tomorrow.Year;
+            MyGlobal.iCalMonth = tomorrow.Month;
+            Import(new object[] { MyFunc.getIljaWithDate(tomorrow), "내지갑", "식비", "간식", "간식", 3000.0, "지출", "" });
+            books = new BooksMain();
+            MyGlobal.index_booksList = MyGlobal.booksList.Cast<Books>().ToList().FindIndex(b => b.name == "간식");
+            Answer(DialogResult.Yes, () => Invoke(books, "menuRepeat1_Click"));
+            SetMonth();
             SQLiteCommand cmd = MyGlobal.db.CreateCommand();
             cmd.CommandText = "insert into mbpDate (ilja) values (@p0)";
             cmd.Parameters.AddWithValue("@p0", MyFunc.getIljaWithDate(DateTime.Today.AddDays(-1)));
@@ -217,6 +226,7 @@ public class BooksMainTests
             }
 
             Assert.Equal(2, Count("select count(*) from mbpBooks where name='월세'"));
+            Assert.Equal(1, Count("select count(*) from mbpBooks where name='간식'"));
             Assert.Equal(1, Count("select count(*) from mbpAuto where fgkind='F' and ilja='" + MyFunc.getIljaWithDate(DateTime.Today) + "'"));
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -187,6 +188,7 @@ public sealed class CloudTests : IDisposable
             synoVo.Login login = new synoVo.Login();
             ((Control)Field(login, "keEmail")).Text = "park@example.com";
             ((Control)Field(login, "kePasswd")).Text = "pass789";
+            ((CheckBox)Field(login, "kcAutoLogin")).Checked = true;
             Assert.True((bool)typeof(synoVo.Login).GetMethod("loginCheck", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(login, null));
             Assert.True(MyGlobal.isLogin);
             Assert.True(MyGlobal.isAD);
@@ -203,6 +205,14 @@ public sealed class CloudTests : IDisposable
             }
             Assert.NotNull(MyGlobal.booksMain);
             Assert.NotNull(MyGlobal.cardMain);
+
+            // the next start signs in by itself; with the server out of reach it says so and shows the login window
+            Environment.SetEnvironmentVariable("SYNOVO_SERVER", "http://127.0.0.1:1");
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.DialogResult = DialogResult.OK; };
+            t.Start();
+            try { login = new synoVo.Login(); } finally { t.Dispose(); }
+            Assert.True((bool)Field(login, "m_isShow"));
         }
     }
 

@@ -132,6 +132,22 @@ public class MyFuncTests
     }
 
     [Fact]
+    public void DueDatesPassHolidaysAndTheWeekendsAfterThem()
+    {
+        using (new TestDb())
+        {
+            // Friday 2024.05.03 and Monday 2024.06.03 as holidays
+            Scalar("insert into mbpRest (id,ilja,subject,lunar,etc) values (9001,'2024.05.03','','',0),(9002,'2024.06.03','','',0)");
+            Assert.Equal("2024.05.06", MyFunc.getFixedIlja("1", 2024, 5, 3));
+            Assert.Equal("2024.05.31", MyFunc.getFixedIlja("2", 2024, 6, 3));
+            // cash-service code 4: the day after the settle day of the month before, past holidays and weekends
+            Assert.Equal("2024.05.06", MyFunc.getReqIlja2h(AddCard(1, 2, 0, 0, 0, 0, 4), 2024, 6));
+            // settle day 28 in a February of 28 days: the next day is March 1st
+            Assert.Equal("2023.03.01", MyFunc.getReqIlja2h(AddCard(1, 28, 0, 0, 0, 0, 4), 2023, 3));
+        }
+    }
+
+    [Fact]
     public void InstalmentsKeepTheRemainderInTheFirst()
     {
         Assert.Equal(3334.0, MyFunc.EZ_getInstAmount(1, 10000, 3, 1));
@@ -216,6 +232,11 @@ public class MyFuncTests
         {
             t.Text = "-007.123";
             Assert.Equal("-7.12", t.Text);
+            // a second dot typed inside the number (the amount boxes without a sign) is dropped
+            ComponentFactory.Krypton.Toolkit.KryptonTextBox plain = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            plain.TextChanged += (s, e) => MyFunc.inputMoney(plain);
+            plain.Text = "1.2.34";
+            Assert.Equal("1.23", plain.Text);
         }
         finally { MyGlobal.isDotMoney = false; }
     }

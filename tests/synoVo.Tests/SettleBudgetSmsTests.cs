@@ -189,6 +189,13 @@ public class SettleBudgetSmsTests
         Parse(21, "[KB]05/06 09:10 123456**789 홍길동 전자금융입금 500,000 잔액1,000,000", 0);
         Assert.Equal(new object[] { "KB", 500000.0, "홍길동", "09:10", true, 0L },
             new object[] { MyGlobal.card_SMS, MyGlobal.amount_SMS, MyGlobal.name_SMS, MyGlobal.sigan_SMS, MyGlobal.isipgum_SMS, MyGlobal.assetskindid_SMS });
+
+        // bank messages with the amount in 원 and the day as "MMDD일"
+        Parse(25, "SC은행홍길동 받는이 550,000원 입금 0506 09:10", 0);
+        Assert.Equal(550000.0, MyGlobal.amount_SMS);
+        Parse(26, "<새마을금고>1234 홍길동님 58,000원 출금 0506일 09:10", 0);
+        int year = DateTime.Today < new DateTime(DateTime.Today.Year, 5, 6) ? DateTime.Today.Year - 1 : DateTime.Today.Year;
+        Assert.Equal(new object[] { 58000.0, year + ".05.06" }, new object[] { MyGlobal.amount_SMS, MyGlobal.ilja_SMS });
     }
 
     [Fact]
