@@ -4,7 +4,7 @@ using System.Net;
 using System.Data.SQLite;
 
 /// <summary>
-/// The cloud side of the book, on the Swift-style store that removeBackupNew/removeBackupOld (MyFunc.10.cs) talk to:
+/// The cloud side of the book, on the Swift-style store that removeBackupNew/removeBackupOld (MyFunc.CardUseBackup.cs) talk to:
 /// the backup of synoVo.db is the object MyGlobal.syncid in the container 73019347328374327423 (the new one; the old
 /// container 30193473283743274237 is only removed from), and the user's sync records are the objects of the container
 /// MyGlobal.syncid, each named by its mbpLog lname and holding its ldata (Main.dataSync).

@@ -1,5 +1,5 @@
 // Stand-in for the Swift-style object store that keeps the backups and sync records
-// (https://ssproxy.ucloudbiz.olleh.com:443/auth/v1.0, then the X-Storage-Url it returns; see src/MyFunc.10.cs and
+// (https://ssproxy.ucloudbiz.olleh.com:443/auth/v1.0, then the X-Storage-Url it returns; see src/MyFunc.CardUseBackup.cs and
 // src/MyFuncCloud.cs). GET /auth/v1.0 checks X-Storage-User/X-Storage-Pass as the program sends them and returns
 // X-Auth-Token and X-Storage-Url (this listener's /v1/AUTH_backup). With that token, PUT/GET/HEAD/DELETE of containers
 // and objects keep real bytes in the folder "store" of the data folder (one folder per container, one file per object);

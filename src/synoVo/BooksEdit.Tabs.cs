@@ -1323,7 +1323,7 @@ namespace synoVo
 
 		/// <summary>
 		/// Shows what the chosen card bills for m_iReqYearTC/m_iReqMonthTC, the amount the automatic
-		/// card payment (MyFunc.6) books; a new entry pays that amount unless the user changes it.
+		/// card payment (MyFunc.AutoProcess.cs) books; a new entry pays that amount unless the user changes it.
 		/// </summary>
 		private void setReqAmountTC()
 		{
