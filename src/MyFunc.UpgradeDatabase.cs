@@ -888,10 +888,10 @@ public static partial class MyFunc
             if (d == 0) { m--; if (m == 0) { y--; m = 12; } d = EZ_LastDay(y, m); }
             string ss = getIlja(y, m, d);
             executeUpdate("create table mbpDate (ilja char(10))");
-            SQLiteCommand cmdsdf = MyGlobal.db.CreateCommand();
-            cmdsdf.CommandText = "insert into mbpDate (ilja) values (@ilja)";
-            cmdsdf.Parameters.AddWithValue("@ilja", ss);
-            if (cmdsdf.ExecuteNonQuery() == -1) {
+            SQLiteCommand cmdDate = MyGlobal.db.CreateCommand();
+            cmdDate.CommandText = "insert into mbpDate (ilja) values (@ilja)";
+            cmdDate.Parameters.AddWithValue("@ilja", ss);
+            if (cmdDate.ExecuteNonQuery() == -1) {
                 MyGlobal.isDbUse = false;
                 return false;
             }
@@ -912,10 +912,10 @@ public static partial class MyFunc
             executeUpdate("create table mbpBooksMemo (id integer primary key, userid integer, ym char(6), memo text)");
 
             iVersion = 4;
-            SQLiteCommand cmdasdf = MyGlobal.db.CreateCommand();
-            cmdasdf.CommandText = "update mbpConfig set versionid=@versionid";
-            cmdasdf.Parameters.AddWithValue("@versionid", iVersion);
-            if (cmdasdf.ExecuteNonQuery() == -1) {
+            SQLiteCommand cmdVersion = MyGlobal.db.CreateCommand();
+            cmdVersion.CommandText = "update mbpConfig set versionid=@versionid";
+            cmdVersion.Parameters.AddWithValue("@versionid", iVersion);
+            if (cmdVersion.ExecuteNonQuery() == -1) {
                 MyGlobal.isDbUse = false;
                 return false;
             }
@@ -952,10 +952,10 @@ public static partial class MyFunc
             executeUpdate("insert into mbpCardReq (id,card_id,settleday,fgkind,reqmonth1,reqday1,reqmonth2,reqday2,reqmonth1h,reqday1h,reqmonth2h,reqday2h) values (711,7,14,'0',2,1,2,32,4,0,0,0)");
 
             iVersion = 5;
-            SQLiteCommand cmdfvasdf = MyGlobal.db.CreateCommand();
-            cmdfvasdf.CommandText = "update mbpConfig set versionid=@versionid";
-            cmdfvasdf.Parameters.AddWithValue("@versionid", iVersion);
-            if (cmdfvasdf.ExecuteNonQuery() == -1) {
+            SQLiteCommand cmdVersion = MyGlobal.db.CreateCommand();
+            cmdVersion.CommandText = "update mbpConfig set versionid=@versionid";
+            cmdVersion.Parameters.AddWithValue("@versionid", iVersion);
+            if (cmdVersion.ExecuteNonQuery() == -1) {
                 MyGlobal.isDbUse = false;
                 return false;
             }
@@ -972,10 +972,10 @@ public static partial class MyFunc
             executeUpdate("alter table mbpSms add column user2id integer default 1");
             
             iVersion = 6;
-            SQLiteCommand cmdddfvasdf = MyGlobal.db.CreateCommand();
-            cmdddfvasdf.CommandText = "update mbpConfig set versionid=@versionid";
-            cmdddfvasdf.Parameters.AddWithValue("@versionid", iVersion);
-            if (cmdddfvasdf.ExecuteNonQuery() == -1) {
+            SQLiteCommand cmdVersion = MyGlobal.db.CreateCommand();
+            cmdVersion.CommandText = "update mbpConfig set versionid=@versionid";
+            cmdVersion.Parameters.AddWithValue("@versionid", iVersion);
+            if (cmdVersion.ExecuteNonQuery() == -1) {
                 MyGlobal.isDbUse = false;
                 return false;
             }
@@ -988,10 +988,10 @@ public static partial class MyFunc
             trn = MyGlobal.db.BeginTransaction();
             executeUpdate("create table mbpBackup (ilja char(10))");   // backup
             iVersion = 7;
-            SQLiteCommand cmdaflid = MyGlobal.db.CreateCommand();
-            cmdaflid.CommandText = "update mbpConfig set versionid=@versionid";
-            cmdaflid.Parameters.AddWithValue("@versionid", iVersion);
-            if (cmdaflid.ExecuteNonQuery() == -1) {
+            SQLiteCommand cmdVersion = MyGlobal.db.CreateCommand();
+            cmdVersion.CommandText = "update mbpConfig set versionid=@versionid";
+            cmdVersion.Parameters.AddWithValue("@versionid", iVersion);
+            if (cmdVersion.ExecuteNonQuery() == -1) {
                 MyGlobal.isDbUse = false;
                 return false;
             }
@@ -1039,10 +1039,10 @@ public static partial class MyFunc
             dr.Close();
 
             iVersion = 8;
-            SQLiteCommand cmdaflias = MyGlobal.db.CreateCommand();
-            cmdaflias.CommandText = "update mbpConfig set versionid=@versionid";
-            cmdaflias.Parameters.AddWithValue("@versionid", iVersion);
-            if (cmdaflias.ExecuteNonQuery() == -1) {
+            SQLiteCommand cmdVersion = MyGlobal.db.CreateCommand();
+            cmdVersion.CommandText = "update mbpConfig set versionid=@versionid";
+            cmdVersion.Parameters.AddWithValue("@versionid", iVersion);
+            if (cmdVersion.ExecuteNonQuery() == -1) {
                 MyGlobal.isDbUse = false;
                 return false;
             }
@@ -1059,10 +1059,10 @@ public static partial class MyFunc
             executeUpdate("create index mbpSmsQuick2_1 on mbpSmsQuick2(card, owner)");
             
             iVersion = 9;
-            SQLiteCommand cmdaflisas = MyGlobal.db.CreateCommand();
-            cmdaflisas.CommandText = "update mbpConfig set versionid=@versionid";
-            cmdaflisas.Parameters.AddWithValue("@versionid", iVersion);
-            if (cmdaflisas.ExecuteNonQuery() == -1) {
+            SQLiteCommand cmdVersion = MyGlobal.db.CreateCommand();
+            cmdVersion.CommandText = "update mbpConfig set versionid=@versionid";
+            cmdVersion.Parameters.AddWithValue("@versionid", iVersion);
+            if (cmdVersion.ExecuteNonQuery() == -1) {
                 MyGlobal.isDbUse = false;
                 return false;
             }
@@ -1107,10 +1107,10 @@ public static partial class MyFunc
             executeUpdate("insert into mbpSmsRec (id,callid,callname,fgrec) values (302,'15882323','삼성증권','Y')");
 
             iVersion = 10;
-            SQLiteCommand cmdaflisas99 = MyGlobal.db.CreateCommand();
-            cmdaflisas99.CommandText = "update mbpConfig set versionid=@versionid";
-            cmdaflisas99.Parameters.AddWithValue("@versionid", iVersion);
-            if (cmdaflisas99.ExecuteNonQuery() == -1) {
+            SQLiteCommand cmdVersion = MyGlobal.db.CreateCommand();
+            cmdVersion.CommandText = "update mbpConfig set versionid=@versionid";
+            cmdVersion.Parameters.AddWithValue("@versionid", iVersion);
+            if (cmdVersion.ExecuteNonQuery() == -1) {
                 MyGlobal.isDbUse = false;
                 return false;
             }
@@ -1121,9 +1121,9 @@ public static partial class MyFunc
         // the first book by iorder is chosen.
         MyGlobal.iUserId = 0;
         // 사용자 환경
-        SQLiteCommand cmddfvasdf = MyGlobal.db.CreateCommand();
-        cmddfvasdf.CommandText = "select * from mbpUserEnv";
-        dr = cmddfvasdf.ExecuteReader();
+        SQLiteCommand cmdUserEnv = MyGlobal.db.CreateCommand();
+        cmdUserEnv.CommandText = "select * from mbpUserEnv";
+        dr = cmdUserEnv.ExecuteReader();
         if (dr.Read()) {
             MyGlobal.iUserId = Convert.ToInt64(dr["user"]);
         }
@@ -1131,9 +1131,9 @@ public static partial class MyFunc
         // 사용자
         MyGlobal.userList = new ArrayList();
         isFind = false;
-        SQLiteCommand cmddfavasdf = MyGlobal.db.CreateCommand();
-        cmddfavasdf.CommandText = "select * from mbpUser order by iorder";
-        dr = cmddfavasdf.ExecuteReader();
+        SQLiteCommand cmdUsers = MyGlobal.db.CreateCommand();
+        cmdUsers.CommandText = "select * from mbpUser order by iorder";
+        dr = cmdUsers.ExecuteReader();
         User user;
         // Every book goes into userList whether or not it is the active one.
         while (dr.Read()) {
@@ -1163,9 +1163,9 @@ public static partial class MyFunc
         // Fallback when the stored id is missing or deleted. If mbpUser is empty, the id read from
         // mbpUserEnv stays in place and no name is set.
         if (!isFind) {
-            SQLiteCommand cmddddfvasdf = MyGlobal.db.CreateCommand();
-            cmddddfvasdf.CommandText = "select * from mbpUser order by iorder";
-            dr = cmddddfvasdf.ExecuteReader();
+            SQLiteCommand cmdFirstUser = MyGlobal.db.CreateCommand();
+            cmdFirstUser.CommandText = "select * from mbpUser order by iorder";
+            dr = cmdFirstUser.ExecuteReader();
             if (dr.Read()) {
                 MyGlobal.iUserId = Convert.ToInt64(dr["id"]);
                 MyGlobal.username = Convert.ToString(dr["username"]);
@@ -1184,10 +1184,10 @@ public static partial class MyFunc
         // The chosen book is written back, so the next start reads a valid id.
         trn = MyGlobal.db.BeginTransaction();
         // 사용자 환경
-        SQLiteCommand cmdd0fvasdf = MyGlobal.db.CreateCommand();
-        cmdd0fvasdf.CommandText = "update mbpUserEnv set user=@user";
-        cmdd0fvasdf.Parameters.AddWithValue("@user", MyGlobal.iUserId);
-        if (cmdd0fvasdf.ExecuteNonQuery() == -1) {
+        SQLiteCommand cmdSaveUser = MyGlobal.db.CreateCommand();
+        cmdSaveUser.CommandText = "update mbpUserEnv set user=@user";
+        cmdSaveUser.Parameters.AddWithValue("@user", MyGlobal.iUserId);
+        if (cmdSaveUser.ExecuteNonQuery() == -1) {
             MyGlobal.isDbUse = false;
             return false;
         }
@@ -1195,9 +1195,9 @@ public static partial class MyFunc
 
         // Sub-user 1 is the default when mbpUserEnv has no row.
         MyGlobal.iUser2Id = 1;
-        SQLiteCommand cmddd0fvasdf = MyGlobal.db.CreateCommand();
-        cmddd0fvasdf.CommandText = "select * from mbpUserEnv";
-        dr = cmddd0fvasdf.ExecuteReader();
+        SQLiteCommand cmdUser2Env = MyGlobal.db.CreateCommand();
+        cmdUser2Env.CommandText = "select * from mbpUserEnv";
+        dr = cmdUser2Env.ExecuteReader();
         if (dr.Read()) {
             MyGlobal.iUser2Id = Convert.ToInt64(dr["user2"]);
         }
@@ -1205,9 +1205,9 @@ public static partial class MyFunc
         // 부사용자
         MyGlobal.user2List = new ArrayList();
         isFind = false;
-        SQLiteCommand cmddd00fvasdf = MyGlobal.db.CreateCommand();
-        cmddd00fvasdf.CommandText = "select * from mbpUser2 order by id";
-        dr = cmddd00fvasdf.ExecuteReader();
+        SQLiteCommand cmdUser2s = MyGlobal.db.CreateCommand();
+        cmdUser2s.CommandText = "select * from mbpUser2 order by id";
+        dr = cmdUser2s.ExecuteReader();
         User user2;
         while (dr.Read()) {
             user2 = new User();
@@ -1229,10 +1229,10 @@ public static partial class MyFunc
         
         trn = MyGlobal.db.BeginTransaction();
         // 사용자 환경
-        SQLiteCommand cmdd0fvasdddf = MyGlobal.db.CreateCommand();
-        cmdd0fvasdddf.CommandText = "update mbpUserEnv set user2=@user2";
-        cmdd0fvasdddf.Parameters.AddWithValue("@user2", MyGlobal.iUser2Id);
-        if (cmdd0fvasdddf.ExecuteNonQuery() == -1) {
+        SQLiteCommand cmdSaveUser2 = MyGlobal.db.CreateCommand();
+        cmdSaveUser2.CommandText = "update mbpUserEnv set user2=@user2";
+        cmdSaveUser2.Parameters.AddWithValue("@user2", MyGlobal.iUser2Id);
+        if (cmdSaveUser2.ExecuteNonQuery() == -1) {
             MyGlobal.isDbUse = false;
             return false;
         }
