@@ -16,7 +16,7 @@ public static partial class MySms
         int _assetsKind = 0;
 
         int pos = sms.IndexOf("[해외승인] ");
-        if (pos != (int)NSNotFound)
+        if (pos != NSNotFound)
         {
             // Replace removes every occurrence of the tag, not only the first, so the rest of the
             // message shifts left and word 0 becomes whatever followed the tag.
@@ -26,7 +26,7 @@ public static partial class MySms
         else
         {
             pos = sms.IndexOf("NH신용해외 ");
-            if (pos != (int)NSNotFound)
+            if (pos != NSNotFound)
             {
                 sms = sms.Replace("NH신용해외 ", "");
                 _assetsKind = 2;
@@ -51,7 +51,7 @@ public static partial class MySms
         // Runs only for messages that carry "누적금액". It makes sure the installment word is followed
         // by exactly one dot, so the dot-splitting later cuts it off as its own word.
         pos = sms.IndexOf("누적금액");
-        if (pos != (int)NSNotFound)
+        if (pos != NSNotFound)
         {
             // The first Replace appends a dot. The second collapses the doubled dot this creates
             // when the text already had one, so ".일시불." stays ".일시불." and does not become
@@ -168,7 +168,7 @@ public static partial class MySms
                     // Only word 0 decides whether this message is parsed. Without "USD" in it,
                     // kind stays 0 and every later word is ignored.
                     pos = k.IndexOf("USD");
-                    if (pos != (int)NSNotFound) kind = 1;
+                    if (pos != NSNotFound) kind = 1;
                 }
                 else if (kind == 1)
                 {
@@ -236,7 +236,7 @@ public static partial class MySms
                     // Unlike the branch above, this checks the whole message for "USD", not just
                     // word 0.
                     pos = sms.IndexOf("USD");
-                    if (pos != (int)NSNotFound) kind = 1;
+                    if (pos != NSNotFound) kind = 1;
 
                     MyGlobal.card_SMS = "NH카드";
                     // In this layout word 0 is the holder itself, because the tag was already
@@ -357,7 +357,7 @@ public static partial class MySms
             // This branch handles messages without a foreign tag or parenthesized date. The "농협BC"
             // test is on the whole message, so it can appear anywhere, not only at the start.
             pos = sms.IndexOf("농협BC");
-            if (pos != (int)NSNotFound)//fortis
+            if (pos != NSNotFound)//fortis
             {
                 for (int j = 0; j < splitted.Length; j++)
                 {
@@ -369,11 +369,11 @@ public static partial class MySms
                         // Check-card messages that mention "지급가능액" use layout 1. Those that don't
                         // use layout 11. Both mark asset kind 3.
                         pos = k.IndexOf("체크");
-                        if (pos != (int)NSNotFound)
+                        if (pos != NSNotFound)
                         {
                             MyGlobal.card_SMS = "농협체크";
                             pos = sms.IndexOf("지급가능액");
-                            if (pos != (int)NSNotFound)
+                            if (pos != NSNotFound)
                             {
                                 kind = 1;
                             }
@@ -386,14 +386,14 @@ public static partial class MySms
                         else
                         {
                             pos = k.IndexOf("농협BC");
-                            if (pos != (int)NSNotFound)
+                            if (pos != NSNotFound)
                             {
                                 // A word 0 containing "농협BC" selects layout 2, or layout 102 when
                                 // the message has "누적금액". The card is then recorded as "NH카드".
                                 kind = 2;
 
                                 pos = sms.IndexOf("누적금액");
-                                if (pos != (int)NSNotFound)
+                                if (pos != NSNotFound)
                                 {
                                     kind = 102;
                                 }
@@ -412,14 +412,14 @@ public static partial class MySms
                                 // gives the installment count, for example "[3개월.승인]" gives 3.
                                 // Convert.ToInt32 throws if anything other than digits remains.
                                 pos = k.IndexOf("현금서비스");
-                                if (pos != (int)NSNotFound)
+                                if (pos != NSNotFound)
                                 {
                                     MyGlobal.ishservice_SMS = TRUE;
                                 }
                                 else
                                 {
                                     pos = k.IndexOf("개월");
-                                    if (pos != (int)NSNotFound)
+                                    if (pos != NSNotFound)
                                     {
                                         MyGlobal.installment_SMS = Convert.ToInt32(k.Replace("개월.승인", "").Replace("[", "").Replace("]", ""));
                                     }
@@ -432,7 +432,7 @@ public static partial class MySms
                         if (j == 1)
                         {
                             pos = k.IndexOf("원");
-                            if (pos != (int)NSNotFound)
+                            if (pos != NSNotFound)
                             {
                                 MyGlobal.amount_SMS = Convert.ToDouble(k.Replace("원", "").Replace(",", ""));
                             }
@@ -441,7 +441,7 @@ public static partial class MySms
                                 // A USD amount moves to layout 9. Each following field then sits
                                 // one position later, and the "USD" word starts the merchant name.
                                 pos = k.IndexOf("USD");
-                                if (pos != (int)NSNotFound)
+                                if (pos != NSNotFound)
                                 {
                                     MyGlobal.name_SMS = string.Format("{0}", k);
                                     kind = 9;
@@ -496,14 +496,14 @@ public static partial class MySms
                         if (j == 1)
                         {
                             pos = k.IndexOf("원");
-                            if (pos != (int)NSNotFound)
+                            if (pos != NSNotFound)
                             {
                                 MyGlobal.amount_SMS = Convert.ToDouble(k.Replace("원", "").Replace(",", ""));
                             }
                             else
                             {
                                 pos = k.IndexOf("USD");
-                                if (pos != (int)NSNotFound)
+                                if (pos != NSNotFound)
                                 {
                                     MyGlobal.name_SMS = string.Format("{0}", k);
                                     kind = 9;
@@ -575,7 +575,7 @@ public static partial class MySms
                             // default of 1.
                             pos = k.IndexOf("할부");
                             int pos1 = k.IndexOf("개월");
-                            if (pos != (int)NSNotFound || pos1 != (int)NSNotFound)
+                            if (pos != NSNotFound || pos1 != NSNotFound)
                             {
                                 MyGlobal.installment_SMS = Convert.ToInt32(k.Replace("할부", "").Replace("개월", "").Replace("/", "").Replace("(", "").Replace(")", "").Replace(":", ""));
                             }
@@ -583,7 +583,7 @@ public static partial class MySms
                         else if (j == 4)
                         {
                             pos = k.IndexOf("원");
-                            if (pos != (int)NSNotFound)
+                            if (pos != NSNotFound)
                             {
                                 // The amount is kept only when the word carries "원". The "/승인/"
                                 // marker is stripped with the suffix and the commas.
@@ -670,7 +670,7 @@ public static partial class MySms
                         {
                             pos = k.IndexOf("할부");
                             int pos1 = k.IndexOf("개월");
-                            if (pos != (int)NSNotFound || pos1 != (int)NSNotFound)
+                            if (pos != NSNotFound || pos1 != NSNotFound)
                             {
                                 MyGlobal.installment_SMS = Convert.ToInt32(k.Replace("할부", "").Replace("개월", "").Replace("/", "").Replace("(", "").Replace(")", "").Replace(":", ""));
                             }
@@ -678,7 +678,7 @@ public static partial class MySms
                         else if (j == 4)
                         {
                             pos = k.IndexOf("원");
-                            if (pos != (int)NSNotFound)
+                            if (pos != NSNotFound)
                             {
                                 MyGlobal.amount_SMS = Convert.ToDouble(k.Replace("원", "").Replace(",", "").Replace("/승인/", ""));
                             }
@@ -718,7 +718,7 @@ public static partial class MySms
                         else if (j == 3)
                         {
                             pos = k.IndexOf("개월");
-                            if (pos != (int)NSNotFound)
+                            if (pos != NSNotFound)
                             {
                                 // "N개월" gives N. A word without "개월" means a lump sum of 1.
                                 MyGlobal.installment_SMS = Convert.ToInt32(k.Replace("개월", ""));
@@ -756,7 +756,7 @@ public static partial class MySms
                     {
                         kind = 1;
                         pos = k.IndexOf("체크");
-                        if (pos != (int)NSNotFound)
+                        if (pos != NSNotFound)
                         {
                             MyGlobal.card_SMS = "NH체크";
                             MyGlobal.assetskindid_SMS = 3;
@@ -766,13 +766,13 @@ public static partial class MySms
                             // "누계" anywhere in the message selects layout 101. The installment or
                             // cash-advance test on word 0 still runs afterwards.
                             pos = sms.IndexOf("누계");
-                            if (pos != (int)NSNotFound)
+                            if (pos != NSNotFound)
                             {
                                 kind = 101;
                             }
 
                             pos = k.IndexOf("일시불");
-                            if (pos != (int)NSNotFound)
+                            if (pos != NSNotFound)
                             {
                                 MyGlobal.card_SMS = "NH카드";
                                 MyGlobal.installment_SMS = 1;
@@ -781,14 +781,14 @@ public static partial class MySms
                             {
                                 MyGlobal.card_SMS = "NH카드";
                                 pos = k.IndexOf("현금서비스");
-                                if (pos != (int)NSNotFound)
+                                if (pos != NSNotFound)
                                 {
                                     MyGlobal.ishservice_SMS = TRUE;
                                 }
                                 else
                                 {
                                     pos = k.IndexOf("개월");
-                                    if (pos != (int)NSNotFound)
+                                    if (pos != NSNotFound)
                                     {
                                         // Strips every marker around the count, for example
                                         // "[할부3개월.승인]" gives 3.
@@ -803,7 +803,7 @@ public static partial class MySms
                         if (j == 1)
                         {
                             pos = k.IndexOf("원");
-                            if (pos != (int)NSNotFound)
+                            if (pos != NSNotFound)
                             {
                                 MyGlobal.amount_SMS = Convert.ToDouble(k.Replace("원", "").Replace(",", ""));
                             }
@@ -853,7 +853,7 @@ public static partial class MySms
                         if (j == 1)
                         {
                             pos = k.IndexOf("원");
-                            if (pos != (int)NSNotFound)
+                            if (pos != NSNotFound)
                             {
                                 MyGlobal.amount_SMS = Convert.ToDouble(k.Replace("원", "").Replace(",", ""));
                             }
@@ -915,7 +915,7 @@ public static partial class MySms
         // Only the exact text "승인내역 [USD] " with its trailing space selects the foreign layout.
         // Removing it shifts the card name to word 0.
         int pos = sms.IndexOf("승인내역 [USD] ");
-        if (pos != (int)NSNotFound)
+        if (pos != NSNotFound)
         {
             sms = sms.Replace("승인내역 [USD] ", "");
             _assetsKind = 1;
@@ -947,7 +947,7 @@ public static partial class MySms
                     // Word 0 must contain "씨티카드". Otherwise kind stays 0 and nothing else is
                     // parsed, leaving the defaults. The whole word is stored as the card name.
                     pos = k.IndexOf("씨티카드");
-                    if (pos != (int)NSNotFound)
+                    if (pos != NSNotFound)
                     {
                         kind = 1;
                         MyGlobal.card_SMS = k;
@@ -1009,14 +1009,14 @@ public static partial class MySms
                 {
                     kind = 0;
                     pos = k.IndexOf("씨티카드");
-                    if (pos != (int)NSNotFound)
+                    if (pos != NSNotFound)
                     {
                         kind = 1;
 
                         // The spaces around "누계" restrict the match to a separate word. Such
                         // messages use layout 101, which skips positions 6 and 7.
                         pos = sms.IndexOf(" 누계 ");
-                        if (pos != (int)NSNotFound)
+                        if (pos != NSNotFound)
                         {
                             kind = 101;
                         }
@@ -1051,7 +1051,7 @@ public static partial class MySms
                     else if (j == 4)
                     {
                         pos = k.IndexOf("할부");
-                        if (pos != (int)NSNotFound)
+                        if (pos != NSNotFound)
                         {
                             // "할부3개월" gives 3. Without "할부" the count stays 1.
                             MyGlobal.installment_SMS = Convert.ToInt32(k.Replace("할부", "").Replace("개월", ""));
@@ -1069,7 +1069,7 @@ public static partial class MySms
                         else
                         {
                             pos = k.IndexOf("원");
-                            if (pos != (int)NSNotFound)
+                            if (pos != NSNotFound)
                             {
                                 MyGlobal.amount_SMS = Convert.ToDouble(k.Replace("원", "").Replace(",", ""));
                             }
@@ -1087,7 +1087,7 @@ public static partial class MySms
                         // The conversion happens only while the name still starts from the "[USD]"
                         // word set on entering this layout.
                         pos = MyGlobal.name_SMS.IndexOf("[USD]");
-                        if (pos != (int)NSNotFound)
+                        if (pos != NSNotFound)
                         {
                             getRateUSD(MyGlobal.ilja_SMS);
                             MyGlobal.amount_SMS = Convert.ToDouble(k) * MyGlobal.amount_USD;
@@ -1099,7 +1099,7 @@ public static partial class MySms
                         // Name collection stops at the first word containing "누계", so the running
                         // total and everything after it stay out of the merchant name.
                         pos = k.IndexOf("누계");
-                        if (pos != (int)NSNotFound)
+                        if (pos != NSNotFound)
                             break;
                         MyGlobal.name_SMS = string.Format("{0} {1}", MyGlobal.name_SMS, k);
                     }
@@ -1131,7 +1131,7 @@ public static partial class MySms
                     else if (j == 4)
                     {
                         pos = k.IndexOf("할부");
-                        if (pos != (int)NSNotFound)
+                        if (pos != NSNotFound)
                         {
                             MyGlobal.installment_SMS = Convert.ToInt32(k.Replace("할부", "").Replace("개월", ""));
                         }
@@ -1146,7 +1146,7 @@ public static partial class MySms
                         else
                         {
                             pos = k.IndexOf("원");
-                            if (pos != (int)NSNotFound)
+                            if (pos != NSNotFound)
                             {
                                 MyGlobal.amount_SMS = Convert.ToDouble(k.Replace("원", "").Replace(",", ""));
                             }

@@ -24,21 +24,21 @@ public static partial class MySms
 		// found wins. Suhyup is tested before JB, and JB before Hyundai. If none is found, flag
 		// stays 0 and only the defaults below are set.
 		location = sms.IndexOf("[수협카드]");
-		if (location != (int)NSNotFound)
+		if (location != NSNotFound)
 		{
 			flag = 1;
 		}
 		else
 		{
 			location = sms.IndexOf("[JBCard]");
-			if (location != (int)NSNotFound)
+			if (location != NSNotFound)
 			{
 				flag = 2;
 			}
 			else
 			{
 				location = sms.IndexOf("[현대백화점카드]");
-				if (location != (int)NSNotFound)
+				if (location != NSNotFound)
 				{
 					flag = 9;
 				}
@@ -84,7 +84,7 @@ public static partial class MySms
 					step = 0;
 					
 					location = word.IndexOf("[수협카드]");
-					if (location != (int)NSNotFound)
+					if (location != NSNotFound)
 					{
 						step = 1;
 						MyGlobal.assetskindid_SMS = 2;
@@ -147,7 +147,7 @@ public static partial class MySms
 					step = 0;
 					
 					location = word.IndexOf("[JBCard]");
-					if (location != (int)NSNotFound)
+					if (location != NSNotFound)
 					{
 						step = 1;
 						MyGlobal.assetskindid_SMS = 2;
@@ -171,7 +171,7 @@ public static partial class MySms
 						// word with its Korean suffixes, dots and brackets removed. If anything
 						// else is left, Convert.ToInt32 throws.
 						location = word.IndexOf("일시불");
-						if (location != (int)NSNotFound) 
+						if (location != NSNotFound) 
 						{
 							MyGlobal.installment_SMS = 1;
 						}
@@ -234,7 +234,7 @@ public static partial class MySms
 					step = 0;
 					
 					location = word.IndexOf("[현대백화점카드]");
-					if (location != (int)NSNotFound)
+					if (location != NSNotFound)
 					{
 						step = 1;
 						MyGlobal.assetskindid_SMS = 2;
@@ -297,7 +297,7 @@ public static partial class MySms
 					else if (index == 2)
 					{
 						location = word.IndexOf("일시불");
-						if (location != (int)NSNotFound) 
+						if (location != NSNotFound) 
 						{
 							MyGlobal.installment_SMS = 1;
 						}
@@ -398,7 +398,7 @@ public static partial class MySms
 				{
 					int location;
 					location = word.IndexOf("입금");
-					if (location != (int)NSNotFound) 
+					if (location != NSNotFound) 
 					{
 						// Only an explicit 입금 marks money coming in. Otherwise the entry stays an
 						// outgoing payment.
@@ -495,7 +495,7 @@ public static partial class MySms
 				{
 					int location;
 					location = word.IndexOf("입금");
-					if (location != (int)NSNotFound) 
+					if (location != NSNotFound) 
 					{
 						MyGlobal.isipgum_SMS = TRUE;
 					}
@@ -610,7 +610,7 @@ public static partial class MySms
 					// switches to step 2, where words sit one position earlier and the date comes
 					// from a day only.
 					location = sms.IndexOf("자동출금처리");
-					if (location != (int)NSNotFound) 
+					if (location != NSNotFound) 
 					{
 						step = 2;
 					}
@@ -668,7 +668,7 @@ public static partial class MySms
 						{
 							int location;
 							location = str.IndexOf("입금");
-							if (location != (int)NSNotFound) 
+							if (location != NSNotFound) 
 							{
 								MyGlobal.isipgum_SMS = TRUE;
 							}
@@ -791,7 +791,7 @@ public static partial class MySms
 					{
 						int location;
 						location = word.IndexOf("입금");
-						if (location != (int)NSNotFound) 
+						if (location != NSNotFound) 
 						{
 							MyGlobal.isipgum_SMS = TRUE;
 						}
@@ -903,7 +903,7 @@ public static partial class MySms
 				{
 					int location;
 					location = word.IndexOf("입금");
-					if (location != (int)NSNotFound) 
+					if (location != NSNotFound) 
 					{
 						MyGlobal.isipgum_SMS = TRUE;
 					}
@@ -1004,7 +1004,7 @@ public static partial class MySms
 				{
 					int location;
 					location = word.IndexOf("입금");
-					if (location != (int)NSNotFound) 
+					if (location != NSNotFound) 
 					{
 						MyGlobal.isipgum_SMS = TRUE;
 					}
@@ -1100,7 +1100,7 @@ public static partial class MySms
 				{
 					int location;
 					location = word.IndexOf("입금");
-					if (location != (int)NSNotFound) 
+					if (location != NSNotFound) 
 					{
 						MyGlobal.isipgum_SMS = TRUE;
 					}
