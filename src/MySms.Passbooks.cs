@@ -101,14 +101,9 @@ public static partial class MySms
 						// offsets 0, 3 and 6. Any other length keeps the date and time defaults.
 						if (word.Length == 11)
 						{
-							int count;
-							
-							count = 2;
-							int mm = Convert.ToInt32(word.Substring(0, count)); 
-							count = 2;
-							int dd = Convert.ToInt32(word.Substring(3, count));
-							count = 5;
-							MyGlobal.sigan_SMS = word.Substring(6, count);	
+							int mm = Convert.ToInt32(word.Substring(0, 2));
+							int dd = Convert.ToInt32(word.Substring(3, 2));
+							MyGlobal.sigan_SMS = word.Substring(6, 5);
 							
 							ilja_year = now_year;
 							// Dates in the message carry no year, so a month-day later than today
@@ -184,12 +179,8 @@ public static partial class MySms
 					{
 						if (word.Length == 5)
 						{
-							int count;
-							
-							count = 2;
-							int mm = Convert.ToInt32(word.Substring(0, count)); 
-							count = 2;
-							int dd = Convert.ToInt32(word.Substring(3, count));
+							int mm = Convert.ToInt32(word.Substring(0, 2));
+							int dd = Convert.ToInt32(word.Substring(3, 2));
 							
 							ilja_year = now_year;
 							if ((now_month * 100 + now_day) < (mm * 100 + dd))
@@ -253,12 +244,8 @@ public static partial class MySms
 							{
 								if (str.Length == 5)
 								{
-									int count;
-									
-									count = 2;
-									int mm = Convert.ToInt32(str.Substring(0, count)); 
-									count = 2;
-									int dd = Convert.ToInt32(str.Substring(3, count));
+									int mm = Convert.ToInt32(str.Substring(0, 2));
+									int dd = Convert.ToInt32(str.Substring(3, 2));
 									
 									ilja_year = now_year;
 									if ((now_month * 100 + now_day) < (mm * 100 + dd))
@@ -363,12 +350,8 @@ public static partial class MySms
 					
 					if (word.Length == 5)
 					{
-						int count;
-
-						count = 2;
-						int mm = Convert.ToInt32(word.Substring(0, count)); 
-						count = 2;
-						int dd = Convert.ToInt32(word.Substring(3, count));
+						int mm = Convert.ToInt32(word.Substring(0, 2));
+						int dd = Convert.ToInt32(word.Substring(3, 2));
 
 						ilja_year = now_year;
 						if ((now_month * 100 + now_day) < (mm * 100 + dd))
@@ -464,12 +447,8 @@ public static partial class MySms
 					
 					if (word.Length == 5)
 					{
-						int count;
-
-						count = 2;
-						int mm = Convert.ToInt32(word.Substring(0, count)); 
-						count = 2;
-						int dd = Convert.ToInt32(word.Substring(3, count));
+						int mm = Convert.ToInt32(word.Substring(0, 2));
+						int dd = Convert.ToInt32(word.Substring(3, 2));
 
 						ilja_year = now_year;
 						if ((now_month * 100 + now_day) < (mm * 100 + dd))
@@ -625,14 +604,9 @@ public static partial class MySms
 					// there is no year rollback.
 					if (word.Length == 10)
 					{
-						int count;
-						
-						count = 4;
-						int year = Convert.ToInt32(word.Substring(0, count)); 
-						count = 2;
-						int mm = Convert.ToInt32(word.Substring(5, count));
-						count = 2;
-						int dd = Convert.ToInt32(word.Substring(8, count));
+						int year = Convert.ToInt32(word.Substring(0, 4));
+						int mm = Convert.ToInt32(word.Substring(5, 2));
+						int dd = Convert.ToInt32(word.Substring(8, 2));
 						MyGlobal.ilja_SMS = MyFunc.getIljaWithYMD(year, mm, dd);
 					}
 				}
@@ -796,17 +770,11 @@ public static partial class MySms
 							MyGlobal.isipgum_SMS = TRUE;
 						}
 						
-						int count;
+						string strIlja = word.Substring(2, 5);
+						string strTime = word.Substring(8, 5);
 						
-						count = 5;
-						string strIlja = word.Substring(2, count);
-						count = 5;
-						string strTime = word.Substring(8, count);
-						
-				            	count = 2;
-						int mm = Convert.ToInt32(strIlja.Substring(0, count));
-						count = 2;
-						int dd = Convert.ToInt32(strIlja.Substring(3, count));
+						int mm = Convert.ToInt32(strIlja.Substring(0, 2));
+						int dd = Convert.ToInt32(strIlja.Substring(3, 2));
 						
 						ilja_year = now_year;
 						if ((now_month * 100 + now_day) < (mm * 100 + dd))
@@ -919,12 +887,8 @@ public static partial class MySms
 						// 2.
 						if (word.Length == 4)
 						{
-							int count;
-							
-							count = 2;
-							int mm = Convert.ToInt32(word.Substring(0, count)); 
-							count = 2;
-							int dd = Convert.ToInt32(word.Substring(2, count));
+							int mm = Convert.ToInt32(word.Substring(0, 2));
+							int dd = Convert.ToInt32(word.Substring(2, 2));
 							
 							ilja_year = now_year;
 							if ((now_month * 100 + now_day) < (mm * 100 + dd))
@@ -1018,12 +982,8 @@ public static partial class MySms
 						// The date at index 4 is "MM/DD" or "MMDD일", and the time follows at index 5.
 						if (word.Length == 5)
 						{
-							int count;
-							
-							count = 2;
-							int mm = Convert.ToInt32(word.Substring(0, count)); 
-							count = 2;
-							int dd = Convert.ToInt32(word.Substring(word.IndexOf('/') == 2 ? 3 : 2, count));
+							int mm = Convert.ToInt32(word.Substring(0, 2));
+							int dd = Convert.ToInt32(word.Substring(word.IndexOf('/') == 2 ? 3 : 2, 2));
 							
 							ilja_year = now_year;
 							if ((now_month * 100 + now_day) < (mm * 100 + dd))
