@@ -261,7 +261,14 @@ namespace synoVo
 
         private void kbLogin_Click(object sender, EventArgs e)
         {
-            loginCheck();
+            try
+            {
+                loginCheck();
+            }
+            catch (WebException)
+            {
+                MessageBox.Show("로그인중 오류가 발생했습니다\n잠시 후 다시 시도하시기 바랍니다", "알림", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private bool loginCheck()
@@ -750,7 +757,7 @@ namespace synoVo
         {
             if (e.KeyChar == 13)
             {
-                loginCheck();
+                kbLogin_Click(sender, e);
             }
         }
 
@@ -774,7 +781,14 @@ namespace synoVo
                 string email = keEmail.Text.Trim();
                 if (MessageBox.Show("머니북 Cloud 계정을 삭제하시겠습니까?\n\n[주의] 계정 삭제를 하시면 머니북 Cloud에 있는 모든 자료도 함께 삭제되며 복원이 불가능합니다\n또한 삭제한 이메일(" + email + ")로는 계정만들기를 하실 수 없습니다", "알림", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    deleteJob();
+                    try
+                    {
+                        deleteJob();
+                    }
+                    catch (WebException)
+                    {
+                        MessageBox.Show("계정삭제중 오류가 발생했습니다\n잠시 후 다시 시도하시기 바랍니다", "알림", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
 
