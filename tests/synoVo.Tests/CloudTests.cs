@@ -211,8 +211,14 @@ public sealed class CloudTests : IDisposable
             Timer t = new Timer { Interval = 50 };
             t.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.DialogResult = DialogResult.OK; };
             t.Start();
-            try { login = new synoVo.Login(); } finally { t.Dispose(); }
-            Assert.True((bool)Field(login, "m_isShow"));
+            try
+            {
+                login = new synoVo.Login();
+                Assert.True((bool)Field(login, "m_isShow"));
+                // and a click on 로그인 there says so too
+                typeof(synoVo.Login).GetMethod("kbLogin_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(login, new object[] { login, EventArgs.Empty });
+            }
+            finally { t.Dispose(); }
         }
     }
 
