@@ -171,7 +171,9 @@ namespace synoVo
                 return false;
             }
             transaction.Commit();
-            MyFunc.writeDB();
+            // From saveData (isRedraw false) this transaction is nested in the save's, which
+            // commits and writes the file; reopening the connection here would drop it.
+            if (isRedraw) MyFunc.writeDB();
             MyGlobal.isDbUse = false;
             // Only one screen is refreshed. The card screen (menu 2) and the assets screen (menu
             // 4) take priority over the search view, and the main book view is the fallback.

@@ -457,8 +457,6 @@ namespace synoVo
                 }
 				r.Close();
 				
-				// 정보삭제후 다시 등록(변동원장은 유지함)
-				deleteData(false);
 			}
 
             // redo 기록을 위해 날짜별 마지막 iOrder
@@ -475,6 +473,9 @@ namespace synoVo
             SQLiteTransaction sqlTrans = MyGlobal.db.BeginTransaction();
             try
             {
+            // 정보삭제후 다시 등록(변동원장은 유지함): the delete runs in this transaction, so a failed
+            // save keeps the old entry.
+            if (m_iSqlMode == 2) deleteData(false);
 
             SQLiteCommand cmdt = MyGlobal.db.CreateCommand();
             cmdt.CommandText = "insert into mbpBooks (id,userid,ilja,fgkind,name,amount,amountdc,item,items,assetsoutname,assetsinname,assetsout_id,assetsin_id,installment,memo,fgcard,fgauto,iorder,user2id) values (@id,@userid,@ilja,@fgkind,@name,@amount,@amountdc,@item,@items,@assetsoutname,@assetsinname,@assetsout_id,@assetsin_id,@installment,@memo,@fgcard,@fgauto,@iorder,@user2id)";

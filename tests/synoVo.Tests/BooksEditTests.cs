@@ -89,6 +89,27 @@ public class BooksEditTests
     }
 
     [Fact]
+    public void AnEditWhoseSaveFailsKeepsTheOldEntry()
+    {
+        using (new TestDb())
+        {
+            Answer(() => Invoke(NewExpense("점심", "8,000"), "kbSave_Click"));
+            MyGlobal.index_booksList = MyGlobal.booksList.Cast<Books>().ToList().FindIndex(b => b.getName() == "점심");
+            BooksEdit edit = new BooksEdit(2, 0);
+            Invoke(edit, "tpExpense_Enter");
+            Box(edit, "keAmountE").Text = "9,000";
+            SQLiteCommand cmd = MyGlobal.db.CreateCommand();
+            cmd.CommandText = "create trigger fail before insert on mbpAssetsInst begin select raise(abort, 'disk full'); end";
+            cmd.ExecuteNonQuery();
+
+            Assert.ThrowsAny<Exception>(() => Answer(() => Invoke(edit, "kbSave_Click")));
+
+            Assert.Equal(8000, Count("select amount from mbpBooks where name='점심'"));
+            Assert.Equal(1, Count("select count(*) from mbpAssetsInst where amount=-8000"));
+        }
+    }
+
+    [Fact]
     public void AnEmptyAmountIsRefusedWithTheCodesMessage()
     {
         using (new TestDb())
