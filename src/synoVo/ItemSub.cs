@@ -511,7 +511,7 @@ namespace synoVo
         }
         /// <summary>
         /// When not in reorder mode, this opens a new minor-category editor under the currently
-        /// selected major category. That requires at least one major category to exist.
+        /// selected major category. With no major category on the tab it does nothing.
         /// </summary>
         private void kbAddsI_Click(object sender, EventArgs e)
         {
@@ -528,7 +528,7 @@ namespace synoVo
                     this.kbOrdersI.Text = "순서변경";
                 }
             }
-            else
+            else if (m_iSelIndex < m_itemList.Count)
             {
                 Item item = (Item)m_itemList[m_iSelIndex];
                 MyGlobal.itemCaller = "ItemSub";
@@ -595,7 +595,7 @@ namespace synoVo
                     this.kbOrdersE.Text = "순서변경";
                 }
             }
-            else
+            else if (m_iSelIndex < m_itemList.Count)
             {
                 Item item = (Item)m_itemList[m_iSelIndex];
                 MyGlobal.itemCaller = "ItemSub";
@@ -682,7 +682,7 @@ namespace synoVo
                     this.kbOrdersS.Text = "순서변경";
                 }
             }
-            else
+            else if (m_iSelIndex < m_itemList.Count)
             {
                 Item item = (Item)m_itemList[m_iSelIndex];
                 MyGlobal.itemCaller = "ItemSub";

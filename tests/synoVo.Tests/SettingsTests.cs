@@ -206,6 +206,13 @@ public class SettingsTests
             Assert.Equal("0;", Rows("select count(*) from mbpItem where id=" + id));
             Assert.Equal("1;1;", Logs("mbpItem", 3) + Logs("mbpItems", 3));
             Assert.Equal(10, Grid(items, "tlvMain").Rows.Count);
+
+            // 소분류추가 on a tab with no major category left does nothing.
+            Exec("delete from mbpItems where item_id in (select id from mbpItem where fgkind='I')");
+            Exec("delete from mbpItem where fgkind='I'");
+            ItemSub empty = new ItemSub(0);
+            Click(empty, "tpIncome_Enter");
+            Click(empty, "kbAddsI_Click");
         }
     }
 
