@@ -46,7 +46,7 @@ namespace synoVo
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            string url = MyFunc.Url("http://www.householdbook.example/down/NanumGothic.ttf");
+            string url = MyFunc.Url("https://www.householdbook.example/down/NanumGothic.ttf");
             string file = Directory.GetCurrentDirectory() + "\\NanumGothic.ttf";
             HttpWebRequest webRequest = (HttpWebRequest)HttpWebRequest.Create(new Uri(url));
             HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse();

@@ -292,7 +292,7 @@ namespace synoVo
             }
 
 
-            string url = MyFunc.Url("http://www.ledgercloud.example/app/208.mcm");
+            string url = MyFunc.Url("https://www.ledgercloud.example/app/208.mcm");
             WebRequest req = WebRequest.Create(url);
             req.Method = "POST";
 
@@ -326,7 +326,7 @@ namespace synoVo
                 resp.Close();
 
 
-                url = MyFunc.Url("http://www.ledgercloud.example/app/209.mcm");
+                url = MyFunc.Url("https://www.ledgercloud.example/app/209.mcm");
                 req = WebRequest.Create(url);
                 req.Method = "POST";
 
@@ -482,7 +482,7 @@ namespace synoVo
                     this.Close();
 
 
-                    url = MyFunc.Url("http://www.ledgercloud.example/app/107.mcm");
+                    url = MyFunc.Url("https://www.ledgercloud.example/app/107.mcm");
                     req = WebRequest.Create(url);
                     req.Method = "POST";
 
@@ -550,7 +550,7 @@ namespace synoVo
                 {
                     if (MessageBox.Show("인증메일을 재전송 받으시겠습니까?", "알림", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        url = MyFunc.Url("http://www.ledgercloud.example/app/103.mcm");
+                        url = MyFunc.Url("https://www.ledgercloud.example/app/103.mcm");
                         req = WebRequest.Create(url);
                         req.Method = "POST";
 
@@ -622,7 +622,7 @@ namespace synoVo
             }
 
 
-            string url = MyFunc.Url("http://www.ledgercloud.example/app/102.mcm");
+            string url = MyFunc.Url("https://www.ledgercloud.example/app/102.mcm");
             WebRequest req = WebRequest.Create(url);
             req.Method = "POST";
 
@@ -663,7 +663,7 @@ namespace synoVo
 
                     if (MyFunc.removeBackup())
                     {
-                        url = MyFunc.Url("http://www.ledgercloud.example/app/105.mcm");
+                        url = MyFunc.Url("https://www.ledgercloud.example/app/105.mcm");
                         req = WebRequest.Create(url);
                         req.Method = "POST";
 
@@ -814,7 +814,7 @@ namespace synoVo
         private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             // Download file, save to well known location
-            string downURL = MyFunc.Url("http://www.ledgercloud.example/down/synoVoUpdate2.exe");
+            string downURL = MyFunc.Url("https://www.ledgercloud.example/down/synoVoUpdate2.exe");
             string targetFile = Directory.GetCurrentDirectory() + "\\synoVoUpdate.exe";
             // Get the size of the file
 
