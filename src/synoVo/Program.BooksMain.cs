@@ -3,7 +3,7 @@ namespace synoVo
     using System;
     using System.Windows.Forms;
 
-    internal static class Program
+    internal static class ProgramBooksMain
     {
         /// <summary>
         ///   해당 응용 프로그램의 주 진입점입니다.
